@@ -15,6 +15,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using static TestMatik.MyFunctions;
+using eDBYS;
 
 namespace TestMatik
 {

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.PdfViewer;
 using Syncfusion;
 using System.IO;
+using eDBYS;
 
 namespace TestMatik
 {

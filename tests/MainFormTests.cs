@@ -20,5 +20,16 @@ namespace TestMatik.Tests
             Assert.Equal(9, Get<ToolStripComboBox>(frm, "cmbBolum").Items.Count);
             frm.Close();
         }
+
+        [Fact]
+        public void FindingAnExamWithNoneSavedIsRefused()
+        {
+            var frm = StartMain();
+            Messages.Clear();
+            Answer(Close(DialogResult.OK));
+            Call(frm, "cmdSinavBul_Click", frm, System.EventArgs.Empty);
+            Assert.Equal(new[] { "Kayıtlı sınav yok." }, Messages);
+            frm.Close();
+        }
     }
 }

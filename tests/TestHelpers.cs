@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
@@ -49,6 +51,34 @@ namespace TestMatik.Tests
             try { return m.Invoke(obj, args); }
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
+
+        /// <summary>Texts of the message boxes answered by Answer, in order.</summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        /// <summary>
+        /// Answers the modal dialogs (forms and message boxes) that the code under test opens:
+        /// each handler gets the next dialog shown and must close it.
+        /// </summary>
+        public static void Answer(params Action<Form>[] handlers)
+        {
+            var queue = new Queue<Action<Form>>(handlers);
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (queue.Count == 0) { timer.Stop(); timer.Dispose(); return; }
+                var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
+                if (top == null) return;
+                seen.Add(top);
+                var text = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (text != null) Messages.Add((string)text.GetValue(top));
+                queue.Dequeue()(top);
+            };
+            timer.Start();
+        }
+
+        /// <summary>A handler for Answer that closes the dialog with the given result.</summary>
+        public static Action<Form> Close(DialogResult result) => f => f.DialogResult = result;
 
         public static object Scalar(string sql)
         {

@@ -55,7 +55,9 @@ namespace TestMatik
                 cerceve.Union(r);
             }
             cerceve.Union(OrtaTutamac());
+            Region eski = Region;
             Region = cerceve;
+            eski?.Dispose();
             Parent?.Invalidate(true);
         }
 

@@ -67,14 +67,15 @@ namespace TestMatik
 
         /// <summary>
         /// Gives every section of the current exam a new random order for booklet tur ("B", "C"
-        /// or "D"), numbered 1..n in SoruNoB/C/D. The members of a group stay together in one run.
+        /// or "D"), numbered 1..n in SoruNoB/C/D. The members of a group stay together in one run,
+        /// in their A order. The cards of the open main window get the new numbers too.
         /// </summary>
         public void KitapcikOlustur(string tur)
         {
             foreach (Bolum bolum in currentSinav.Bolumler)
             {
                 // A group moves as one block; an ungrouped question is a block of its own.
-                var bloklar = bolum.Sorular.GroupBy(o => o.GrupAdi == Guid.Empty ? o.Guid : o.GrupAdi)
+                var bloklar = bolum.Sorular.OrderBy(o => o.SoruNo).GroupBy(o => o.GrupAdi == Guid.Empty ? o.Guid : o.GrupAdi)
                     .OrderBy(o => random.Next()).ToList();
                 int soruNo = 1;
                 foreach (Soru soru in bloklar.SelectMany(o => o))
@@ -85,6 +86,7 @@ namespace TestMatik
                     soruNo++;
                 }
             }
+            (Application.OpenForms["frmSinavEkle"] as frmSinavEkle)?.KitapcikKaydet(tur);
         }
     }
 }

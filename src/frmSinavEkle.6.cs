@@ -57,6 +57,7 @@ public partial class frmSinavEkle : Form
                 bolum.Sorular.RemoveAll((Soru o) => o.Guid == item.Guid);
             }
         }
+        MyFunctions.currentSinav.Kitapciklar.Clear();
         // Controls[0] of the tab is taken to be the question panel, so the count is read after the
         // removals above.
         lblSoruSayisi.Text = $"Bölüm Soru Sayısı: {tabSinav.SelectedTab.Controls[0].Controls.Count}";

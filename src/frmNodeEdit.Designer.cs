@@ -134,8 +134,8 @@ namespace TestMatik
             this.cmbCizgiStili.FormattingEnabled = true;
             this.cmbCizgiStili.Items.AddRange(new object[] {
             "Düz",
-            "Noktalı",
             "Çizgili",
+            "Noktalı",
             "Çizgi ve Tek Nokta",
             "Çizgi ve İki Nokta"});
             this.cmbCizgiStili.Location = new System.Drawing.Point(88, 57);

@@ -246,7 +246,8 @@ namespace TestMatik
                                 {
 
                                     string SoruNumaraları = "";
-                                    List<Soru> GrupSorulari = MyBolum.Sorular.Where(o => o.GrupAdi == MyGrup.GrupAdi).ToList();
+                                    List<Soru> GrupSorulari = MySorular.Where(o => o.GrupAdi == MyGrup.GrupAdi).ToList();
+                                    Func<Soru, int> KitapcikNo = o => Kitapcik == "B" ? o.SoruNoB : Kitapcik == "C" ? o.SoruNoC : Kitapcik == "D" ? o.SoruNoD : o.SoruNo;
                                     int SoruSayisi = GrupSorulari.Count();
 
                                     foreach (Soru MyGrupSoru in GrupSorulari)
@@ -256,11 +257,11 @@ namespace TestMatik
                                         // single question yields just "3".
                                         if (GrupSorulari.IndexOf(MyGrupSoru) == GrupSorulari.Count - 1 && SoruNumaraları.Length > 0)
                                         {
-                                            SoruNumaraları += " ve " + MyGrupSoru.SoruNo;
+                                            SoruNumaraları += " ve " + KitapcikNo(MyGrupSoru);
                                         }
                                         else
                                         {
-                                            SoruNumaraları += (SoruNumaraları.Length > 0 ? ", " : "") + MyGrupSoru.SoruNo;
+                                            SoruNumaraları += (SoruNumaraları.Length > 0 ? ", " : "") + KitapcikNo(MyGrupSoru);
                                         }
                                     }
 
@@ -604,6 +605,7 @@ namespace TestMatik
             }
 
             // The booklet is added only when layout reaches the end.
+            WaterMark();
             pdfDocuments.Add(MyPdf);
         }
 

@@ -226,6 +226,7 @@ namespace TestMatik
             if (!Bitti && Sutun == MyFunctions.currentSablon.SutunSayisi)
             {
                 //Eğer aynı sütunda yer kalmadıysa bir sonraki sayfaya geçiyor.
+                WaterMark();
                 MyPage = MyPdf.Pages.Add();
                 this.CizgiCiz(PageSize, MyPage);
                 Sutun = 1;
@@ -278,6 +279,7 @@ namespace TestMatik
                 {
                     // The next column had no room either, so the layout starts a new page with its
                     // own header and footer.
+                    WaterMark();
                     MyPage = MyPdf.Pages.Add();
 
                     this.CizgiCiz(PageSize, MyPage);

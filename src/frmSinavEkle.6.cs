@@ -149,7 +149,9 @@ public partial class frmSinavEkle : Form
         // Output for an exam lives in a folder named by its Id under the app data folder.
         if (Directory.Exists($"{MyFunctions.MyAppDataFolder}\\{MyFunctions.currentSinav.Id}"))
         {
-            System.Diagnostics.Process.Start("explorer.exe", $"{MyFunctions.MyAppDataFolder}\\{MyFunctions.currentSinav.Id}");
+            // The path is quoted so that it reaches the program whole: with spaces on Windows, and with
+            // its backslashes where the arguments are split like a shell's (Mono).
+            System.Diagnostics.Process.Start("explorer.exe", $"\"{MyFunctions.MyAppDataFolder}\\{MyFunctions.currentSinav.Id}\"");
         }
         else
         {
@@ -288,7 +290,16 @@ public partial class frmSinavEkle : Form
 
     private void cmdYardim_Click(object sender, EventArgs e)
     {
-        System.Diagnostics.Process.Start("https://help.example/IcerikListele.aspx?Katid=50&AnaKatId=38");
+        string adres = "https://help.example/IcerikListele.aspx?Katid=50&AnaKatId=38";
+        try
+        {
+            System.Diagnostics.Process.Start(adres);
+        }
+        catch (System.ComponentModel.Win32Exception)
+        {
+            // Mono 6 no longer hands an address to the desktop's opener; xdg-open opens it there.
+            System.Diagnostics.Process.Start("xdg-open", adres);
+        }
     }
 
     protected override void Dispose(bool disposing)

@@ -324,7 +324,9 @@ namespace Syncfusion.Pdf.Graphics
             foreach (string line in Wrap(bounds.Width))
             {
                 float h = font.MeasureString(line).Height;
-                if (y + h > bounds.Bottom) break;
+                // A little slack, so that a height measured on another page at another top still
+                // takes its last line despite float rounding.
+                if (y + h > bounds.Bottom + 0.01f) break;
                 page.Graphics.DrawString(line, font, brush, new PointF(bounds.X, y));
                 y += h;
             }

@@ -49,7 +49,7 @@ public partial class frmSinavEkle : Form
         }
         foreach (uctSoru item in list)
         {
-            flowLayoutPanel.Controls.Remove(item);
+            SoruSil(item.Guid);
             // The question is removed from every section by Guid, not only the shown one, so any
             // copies sharing that Guid go too.
             foreach (Bolum bolum in MyFunctions.currentSinav.Bolumler)

@@ -158,9 +158,9 @@ namespace TestMatik
                 Point p = newFlp.PointToClient(new Point(e.X, e.Y));
                 Control other = newFlp.GetChildAtPoint(p);
                 // With false, GetChildIndex returns -1 instead of throwing when the point is not
-                // over a child. SetChildIndex with -1 moves the control to the end.
+                // over a child; -1 is turned into the last index, which moves the control to the end.
                 int idx = newFlp.Controls.GetChildIndex(other, false);
-                newFlp.Controls.SetChildIndex(MyCtl, idx);
+                newFlp.Controls.SetChildIndex(MyCtl, idx < 0 ? newFlp.Controls.Count - 1 : idx);
                 newFlp.Invalidate();
             }
 
@@ -343,7 +343,6 @@ namespace TestMatik
                     TabPage myTabPage = new TabPage();
                     myTabPage.Name = "tabBolum" + MyBolum.BolumNo.ToString();
                     myTabPage.Text = MyBolum.BolumAdi;
-                    tabSinav.TabPages.Add(myTabPage);
 
                     FlowLayoutPanel MyPanel = new FlowLayoutPanel();
                     MyPanel.Name = "flpBolum" + MyBolum.BolumNo.ToString();
@@ -356,6 +355,7 @@ namespace TestMatik
                     MyPanel.AllowDrop = true;
                     MyPanel.DragDrop += MyFlp_DragDrop;
                     MyPanel.DragEnter += MyFlp_DragEnter;
+                    tabSinav.TabPages.Add(myTabPage);
 
                     foreach (Soru MySoru in MyBolum.Sorular)
                     {

@@ -72,6 +72,8 @@ namespace TestMatik.Tests
                 seen.Add(top);
                 var text = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (text != null) Messages.Add((string)text.GetValue(top));
+                // A dialog left owned by another dialog crashes Mono's finalizers when the tests end.
+                top.Owner = null;
                 queue.Dequeue()(top);
             };
             timer.Start();

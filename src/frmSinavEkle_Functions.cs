@@ -343,7 +343,6 @@ namespace TestMatik
                     TabPage myTabPage = new TabPage();
                     myTabPage.Name = "tabBolum" + MyBolum.BolumNo.ToString();
                     myTabPage.Text = MyBolum.BolumAdi;
-                    tabSinav.TabPages.Add(myTabPage);
 
                     FlowLayoutPanel MyPanel = new FlowLayoutPanel();
                     MyPanel.Name = "flpBolum" + MyBolum.BolumNo.ToString();
@@ -356,6 +355,7 @@ namespace TestMatik
                     MyPanel.AllowDrop = true;
                     MyPanel.DragDrop += MyFlp_DragDrop;
                     MyPanel.DragEnter += MyFlp_DragEnter;
+                    tabSinav.TabPages.Add(myTabPage);
 
                     foreach (Soru MySoru in MyBolum.Sorular)
                     {

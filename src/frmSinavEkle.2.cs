@@ -237,6 +237,7 @@ namespace TestMatik
                 }
             }
             GrupKontrol();
+            GrupSirala();
         }
         /// <summary>
         /// Adds each variant up to the selected count only if it is missing, so repeated calls

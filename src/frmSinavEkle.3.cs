@@ -217,7 +217,8 @@ namespace TestMatik
                 cmdGrup.Parameters.AddWithValue("@BaslikText" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString(), gr.BaslikText);
                 cmdGrup.Parameters.AddWithValue("@Genis" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString(), gr.Genis);
                 ImageConverter converter = new ImageConverter();
-                byte[] GrupData = (byte[])converter.ConvertTo(gr.BaslikResim, typeof(byte[]));
+                // A group without an image gets an empty blob (Mono converts null to a string).
+                byte[] GrupData = gr.BaslikResim == null ? new byte[0] : (byte[])converter.ConvertTo(gr.BaslikResim, typeof(byte[]));
                 cmdGrup.Parameters.AddWithValue("@BaslikResim" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString(), GrupData);
             }
             cmdGrup.ExecuteNonQuery();

@@ -583,12 +583,14 @@ namespace TestMatik
             // The dialog gets this same list object, so any changes it makes to the list are also
             // seen through currentGrup.ListSoru.
             MyFunctions.currentGrup.ListSoru = ctrlSorular;
-            // A group with fewer than two members is removed from the exam, but the dialog still
-            // opens.
+            // A group with fewer than two members is removed from the exam, its last member is
+            // ungrouped and the dialog does not open.
             if (ctrlSorular.Count < 2)
             {
                 MessageBox.Show("Bir grupta en az 2 soru olmalıdır.", "Uyarı");
                 MyFunctions.currentSinav.Gruplar.RemoveAll(o => o.GrupAdi == guid);
+                GrupKontrol();
+                return;
             }
             var frm = new frmGrup(ctrlSorular);
 

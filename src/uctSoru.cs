@@ -6,7 +6,7 @@ namespace TestMatik
 {
     /// <summary>
     /// The question card: the question image with its number, answer, tag, a checkbox and a
-    /// toolbar. Every event passes the card's Guid.
+    /// toolbar. Every event passes the card's Guid, except GrupDuzenle, which passes its GrupAdi.
     /// </summary>
     public partial class uctSoru : UserControl
     {
@@ -34,7 +34,7 @@ namespace TestMatik
             }
             cmdSil.Click += (s, e) => Sil?.Invoke(Guid);
             cmdDuzenle.Click += (s, e) => Duzenle?.Invoke(Guid);
-            cmdGrupDuzenle.Click += (s, e) => GrupDuzenle?.Invoke(Guid);
+            cmdGrupDuzenle.Click += (s, e) => GrupDuzenle?.Invoke(GrupAdi);
         }
 
         public Guid Guid { get; set; }

@@ -455,7 +455,7 @@ namespace TestMatik
                 var yeniSoru = MyFunctions.currentSinav.Bolumler.SelectMany(o => o.Sorular).Where(o => o.Guid == item.Guid).FirstOrDefault();
                 if (yeniSoru != null)
                 {
-                    item.GetSoru();
+                    yeniSoru.Resim = item.Resim;
                 }
                 foreach (TabPage tab in tabSinav.TabPages)
                 {
@@ -472,7 +472,6 @@ namespace TestMatik
                             sr.Cevap = item.Cevap;
                             sr.SoruId = item.SoruId;
                             sr.Etiket = item.Etiket;
-                            sr.SoruNo = item.SoruNo;
                             sr.GenisSoru = item.GenisSoru;
                             sr.Koordinatlar = item.Koordinatlar;
                             ekleme = true;

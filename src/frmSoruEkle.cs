@@ -375,6 +375,9 @@ namespace TestMatik
                     cmbSayfa.Text = "1";
                     cmbSayfa.Enabled = false;
                     picMain.Load(MyDosyaAdi);
+                    // A 32-bit copy: Mono paints no 24-bit (JPEG) image on screen.
+                    picMain.Image = new Bitmap(picMain.Image);
+                    TumunuCiz();
                 }
 
                 // Incoming items are copied into new controls numbered from 1 in list order. Only
@@ -397,6 +400,10 @@ namespace TestMatik
                         NewUc.ShowToolbar = false;
                         NewUc.ShowCheckbox = false;
                         NewUc.Resim = item.Resim;
+                        NewUc.Cevap = item.Cevap;
+                        NewUc.Etiket = item.Etiket;
+                        NewUc.SoruId = item.SoruId;
+                        NewUc.GenisSoru = item.GenisSoru;
 
                         if (MyGorev == "File")
                         {
@@ -528,6 +535,7 @@ namespace TestMatik
                 }
             }
             YenidenNumaralandir();
+            TumunuCiz();
         }
 
         private void cmdSoruEkle_Click(object sender, EventArgs e)

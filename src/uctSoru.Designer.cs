@@ -49,6 +49,7 @@ namespace TestMatik
             this.cmdGrupDuzenle});
             this.tsMenu.Name = "tsMenu";
             this.tsMenu.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tsMenu.Size = new System.Drawing.Size(265, 25);
             // 
             // cmdSil
             // 

@@ -141,7 +141,23 @@ namespace TestMatik
             // A gamma of 1 leaves the tones unchanged.
             imgAttributes.SetGamma(rgb, ColorAdjustType.Bitmap);
 
-            Graphics.FromImage(bt).DrawImage(OrgBitmap, new Rectangle(0, 0, bt.Width, bt.Height), 0, 0, OrgBitmap.Width, OrgBitmap.Height, GraphicsUnit.Pixel, imgAttributes);
+            // Under Mono a channel that the matrix takes below 0 wraps round to a light value
+            // instead of stopping at 0, so a darkened image is worked out pixel by pixel, as the
+            // matrix means.
+            if (brightness < 0)
+            {
+                int Kanal(int v) => Math.Max(0, Math.Min(255, (int)(C * v + brightness * 255)));
+                for (int i = 0; i < bt.Height; i++)
+                {
+                    for (int j = 0; j < bt.Width; j++)
+                    {
+                        Color c = OrgBitmap.GetPixel(j, i);
+                        bt.SetPixel(j, i, Color.FromArgb(c.A, Kanal(c.R), Kanal(c.G), Kanal(c.B)));
+                    }
+                }
+            }
+            else
+                Graphics.FromImage(bt).DrawImage(OrgBitmap, new Rectangle(0, 0, bt.Width, bt.Height), 0, 0, OrgBitmap.Width, OrgBitmap.Height, GraphicsUnit.Pixel, imgAttributes);
             picSoru.Image = bt;
             Cursor = Cursors.Default;
         }

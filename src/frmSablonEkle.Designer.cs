@@ -504,7 +504,7 @@ namespace TestMatik
             this.chkYatay.TabIndex = 8;
             this.chkYatay.Text = "Yatay";
             this.chkYatay.UseVisualStyleBackColor = true;
-            this.chkYatay.CheckedChanged += new System.EventHandler(this.chkYatay_CheckedChanged);
+            this.chkYatay.Click += new System.EventHandler(this.chkYatay_CheckedChanged);
             // 
             // groupBox1
             // 

@@ -54,8 +54,8 @@ namespace TestMatik
                 // txtBoy with the preset size. The stored width and height must therefore be
                 // assigned after paper size and orientation, never before.
                 cmbSayfa.Text = MyFunctions.currentSablon.KagitBoyutu;
-                // chkYatay_CheckedChanged returns early here because the box is not focused, so
-                // restoring the orientation does not resize the page.
+                // chkYatay_CheckedChanged answers only a click on the box, so restoring the
+                // orientation does not resize the page.
                 chkYatay.Checked = MyFunctions.currentSablon.Yatay;
                 // Each stored value must lie within its control's Minimum and Maximum, or
                 // NumericUpDown throws ArgumentOutOfRangeException. The ranges are 100–500 mm for
@@ -606,10 +606,6 @@ namespace TestMatik
             // Only a user click on the box resizes the page. Programmatic changes from
             // frmSablonEkle_Load and from picking the custom size leave txtEn and txtBoy alone.
             // The custom size (index 2) has no branch here, so its entered values are kept.
-            if (!chkYatay.Focused)
-            {
-                return;
-            }
             if (chkYatay.Checked)
             {
                 if (cmbSayfa.SelectedIndex == 0)

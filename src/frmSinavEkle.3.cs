@@ -308,6 +308,11 @@ namespace TestMatik
                 }
             }
             cmd.ExecuteNonQuery();
+            // The exam is shown again from the database, so the new rows' ids reach currentSinav
+            // and the next save updates them instead of inserting them again.
+            int seciliBolum = tabSinav.SelectedIndex;
+            SinavGoster(cmbSinav.Text);
+            tabSinav.SelectedIndex = seciliBolum;
             EtiketYenile();
             Cursor = Cursors.Default;
         }

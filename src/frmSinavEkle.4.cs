@@ -109,7 +109,7 @@ namespace TestMatik
                     }
                 }
 
-                SonY += BaslikYaz("BolumBaslik", MyBolum.BolumNo, MyPageSize, "A");
+                SonY += BaslikYaz("BolumBaslik", MyBolum.BolumNo, MyPageSize, Kitapcik);
 
                 // Booklet A, and any unknown booklet letter, keeps the SoruNo order. B, C and D
                 // sort by their own numbering, which gives each variant a different question

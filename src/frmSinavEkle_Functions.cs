@@ -592,8 +592,11 @@ namespace TestMatik
             foreach (Grup MyGrup in MyFunctions.currentSinav.Gruplar)
             {
                 List<uctSoru> uctTempList = uctList.Where(o => o.GrupAdi == MyGrup.GrupAdi).ToList();
-                // Members are counted only in the selected section. A group with fewer than two
-                // questions there is dissolved and its questions become ungrouped.
+                // A group whose questions stand in another section is left alone. A group with
+                // fewer than two questions in the selected section is dissolved and its questions
+                // become ungrouped.
+                if (uctTempList.Count == 0 && MyFunctions.currentSinav.Bolumler.Where(o => o.BolumNo != bolumId).SelectMany(o => o.Sorular).Any(o => o.GrupAdi == MyGrup.GrupAdi))
+                    continue;
                 if (uctTempList.Count < 2)
                 {
                     foreach (uctSoru uctsoru in uctTempList)

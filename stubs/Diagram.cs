@@ -196,7 +196,7 @@ namespace Syncfusion.Windows.Forms.Diagram
                 g.FillRectangle(back, Box);
             using (Font font = CreateFont())
             using (Brush fore = new SolidBrush(FontColorStyle.Color))
-            using (StringFormat format = new StringFormat { Alignment = HorizontalAlignment, LineAlignment = VerticalAlignment })
+            using (StringFormat format = new StringFormat { Alignment = HorizontalAlignment, LineAlignment = VerticalAlignment, FormatFlags = StringFormatFlags.NoClip })
                 g.DrawString(Text, font, fore, Box, format);
             DrawOutline(g);
         }

@@ -309,6 +309,32 @@ namespace TestMatik.Tests
         }
 
         [Fact]
+        public void DarkeningAnImageLowersEachChannelAndHoldsItAtZero()
+        {
+            var frm = Main();
+            var img = new Bitmap(20, 10);
+            using (var g = Graphics.FromImage(img))
+            {
+                g.Clear(Color.Black);
+                g.FillRectangle(Brushes.Blue, 10, 0, 10, 10);
+            }
+            frm.SoruEkle(new List<uctSoru> { new uctSoru { Resim = img } });
+            Answer(f =>
+            {
+                var tb = Get<TrackBar>(f, "tbParlaklik");
+                tb.Value = -10;
+                tb.Focus();
+                Call(f, "tbParlaklik_Scroll", tb, EventArgs.Empty);
+                Get<Button>(f, "cmdKaydet").PerformClick();
+            });
+            Get<ToolStripItem>(Cards(frm, "flpBolum1")[0], "cmdDuzenle").PerformClick();
+            var card = (Bitmap)Cards(frm, "flpBolum1")[0].Resim;
+            Assert.Equal(Color.FromArgb(0, 0, 0).ToArgb(), card.GetPixel(5, 5).ToArgb());
+            Assert.Equal(Color.FromArgb(0, 0, 229).ToArgb(), card.GetPixel(15, 5).ToArgb());
+            frm.Close();
+        }
+
+        [Fact]
         public void ScaleOpensWithOneQuestionsOwnValuesOrWith100ForSeveral()
         {
             var frm = Main();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -257,6 +258,23 @@ namespace TestMatik.Tests
             Assert.Equal("1e1,2e3,3e4", Etiketler(frm));
             Call(frm, "cmdKaydet_ButtonClick", frm, E);
             Assert.Equal("1e1,2e3,3e4", Scalar("select group_concat(SoruNo||Etiket) from (select SoruNo,Etiket from BolumSorular join Sorular on SoruId=Sorular.Id order by SoruNo)"));
+            frm.Close();
+        }
+
+        [Fact]
+        public void SavingAnExamAgainKeepsOneRowPerNewQuestion()
+        {
+            var frm = Exam(0);
+            var cmb = Get<ToolStripComboBox>(frm, "cmbBolum");
+            cmb.Focus();
+            cmb.SelectedIndex = 1;
+            Get<TabControl>(frm, "tabSinav").SelectedIndex = 1;
+            frm.SoruEkle(new List<uctSoru> { new uctSoru { Resim = new Bitmap(8, 8) }, new uctSoru { Resim = new Bitmap(8, 8) } });
+            Call(frm, "cmdKaydet_ButtonClick", frm, E);
+            MyFunctions.currentSinav.Bolumler[1].Sorular[0].YatayOlcek = 80;
+            Call(frm, "cmdKaydet_ButtonClick", frm, E);
+            Assert.Equal("2|2|2|1", Scalar("select (select count(*) from Sorular)||'|'||(select count(*) from BolumSorular)||'|'||(select count(*) from Bolumler)||'|'||(select count(*) from Sorular where YatayOlcek=80)"));
+            Assert.Equal(1, Get<TabControl>(frm, "tabSinav").SelectedIndex);
             frm.Close();
         }
 

@@ -13,8 +13,8 @@ namespace TestMatik.Tests
 {
     public class GroupTests
     {
-        /// <summary>Makes an exam through Yeni, puts n questions into it and shows it again.</summary>
-        static frmSinavEkle Exam(int n)
+        /// <summary>Makes an exam through Yeni, puts the given numbers of questions into its sections and shows it again.</summary>
+        static frmSinavEkle Exam(params int[] sections)
         {
             var frm = StartMain();
             Answer(f =>
@@ -29,12 +29,15 @@ namespace TestMatik.Tests
             using (var conn = new SQLiteConnection(MyFunctions.ConnString))
             {
                 conn.Open();
-                for (int i = 1; i <= n; i++)
+                for (int b = 1; b <= sections.Length; b++)
+                for (int i = 1; i <= sections[b - 1]; i++)
                 {
-                    var cmd = new SQLiteCommand("insert into Sorular(Etiket,Resim,Cevap,GenisSoru,DuseyOlcek,YatayOlcek) values('',@Resim,'A',0,100,100);" +
+                    var cmd = new SQLiteCommand((b > 1 && i == 1 ? "insert into Bolumler(BolumNo,BolumAdi,SinavId) values(@BolumNo,'',(select max(Id) from Sinavlar));" : "") +
+                        "insert into Sorular(Etiket,Resim,Cevap,GenisSoru,DuseyOlcek,YatayOlcek) values('',@Resim,'A',0,100,100);" +
                         "insert into BolumSorular(SoruId,SoruNo,BolumId,SoruNoB,SoruNoC,SoruNoD,GrupAdi) values(last_insert_rowid(),@SoruNo,(select max(Id) from Bolumler),0,0,0,@GrupAdi)", conn);
                     cmd.Parameters.AddWithValue("@Resim", ms.ToArray());
                     cmd.Parameters.AddWithValue("@SoruNo", i);
+                    cmd.Parameters.AddWithValue("@BolumNo", b);
                     cmd.Parameters.AddWithValue("@GrupAdi", Guid.Empty.ToString());
                     cmd.ExecuteNonQuery();
                 }
@@ -115,6 +118,27 @@ namespace TestMatik.Tests
             Assert.Equal(SystemColors.Control, Card(frm, 1).BackColor);
             Assert.Equal(grup.GrupAdi, Card(frm, 2).GrupAdi);
             Assert.Equal(grup.GrupAdi, Card(frm, 3).GrupAdi);
+            frm.Close();
+        }
+
+        [Fact]
+        public void GroupingInOneSectionLeavesTheGroupsOfAnotherAlone()
+        {
+            var frm = Exam(2, 2);
+            var tabs = Get<TabControl>(frm, "tabSinav");
+            tabs.SelectedIndex = 1;
+            Group(frm, Ok, 3, 4);
+            var other = Assert.Single(MyFunctions.currentSinav.Gruplar);
+            tabs.SelectedIndex = 0;
+            Group(frm, Ok, 1, 2);
+            Assert.Equal(2, MyFunctions.currentSinav.Gruplar.Count);
+            Assert.Contains(other, MyFunctions.currentSinav.Gruplar);
+            tabs.SelectedIndex = 1;
+            Assert.All(Cards(frm), o => Assert.Equal(other.GrupAdi, Model(o).GrupAdi));
+            // The booklet window finds every card's group.
+            Get<ToolStripComboBox>(frm, "cmbKitapcik").SelectedIndex = 1;
+            Answer(Close(DialogResult.OK));
+            Call(frm, "mnuKitapcikB_Click_1", frm, EventArgs.Empty);
             frm.Close();
         }
 

@@ -35,8 +35,8 @@ namespace TestMatik.Tests
             return ms.ToArray();
         }
 
-        /// <summary>Saves an A4 template of two columns (10 mm margins and gap) with an exam header and chooses it.</summary>
-        static void ChooseTemplate(frmSinavEkle frm)
+        /// <summary>Saves an A4 template of two columns (10 mm margins and gap) with one header (the exam's) and chooses it.</summary>
+        static void ChooseTemplate(frmSinavEkle frm, string aktif = "SinavBaslik")
         {
             using (var conn = new SQLiteConnection(MyFunctions.ConnString))
             {
@@ -47,10 +47,10 @@ namespace TestMatik.Tests
                 foreach (string tur in Turler)
                 {
                     cmd = new SQLiteCommand("Insert into Basliklar(Aktif,SablonId,BaslikTuru,Data,Genislik,Yukseklik) values(@Aktif,@Id,@Tur,@Data,2,15)", conn);
-                    cmd.Parameters.AddWithValue("@Aktif", tur == "SinavBaslik");
+                    cmd.Parameters.AddWithValue("@Aktif", tur == aktif);
                     cmd.Parameters.AddWithValue("@Id", id);
                     cmd.Parameters.AddWithValue("@Tur", tur);
-                    cmd.Parameters.AddWithValue("@Data", tur == "SinavBaslik" ? Drawing(Baslik) : null);
+                    cmd.Parameters.AddWithValue("@Data", tur == aktif ? Drawing(Baslik) : null);
                     cmd.ExecuteNonQuery();
                 }
             }
@@ -163,6 +163,22 @@ namespace TestMatik.Tests
 
             Assert.Equal("CEVAP ANAHTARI A KİTAPÇIĞI Fizik Kimya 1. A 1. D 2. B 2. E 3. C", Text(key, 1));
             Assert.Equal("CEVAP ANAHTARI B KİTAPÇIĞI Fizik Kimya 1. C 1. E 2. A 2. D 3. B", Text(key, 2));
+            frm.Close();
+        }
+
+        [Fact]
+        public void EachBookletsSectionHeaderShowsItsOwnLetter()
+        {
+            var frm = StartMain();
+            ChooseTemplate(frm, "BolumBaslik");
+            MyFunctions.currentSinav = SmallExam();
+            Get<ToolStripComboBox>(frm, "cmbKitapcik").SelectedIndex = 1;
+            Form rapor = null;
+            Answer(f => (rapor = f).Close());
+            Call(frm, "cmdYazdir_ButtonClick", frm, EventArgs.Empty);
+            rapor.Dispose();
+            string kb = Path.Combine(MyFunctions.MyAppDataFolder.Replace('\\', '/'), "7", "Kitapçık B.pdf");
+            Assert.True(Shows(FirstImage(kb), "Fen Sınavı 9-A Kitapçık B"));
             frm.Close();
         }
 

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Diagram;
 using Xunit;
@@ -249,6 +251,43 @@ namespace TestMatik.Tests
             Assert.Empty(Get<ToolStripComboBox>(main, "cmbSablonlar").Items);
             Assert.Null(MyFunctions.currentSablon);
             main.Close();
+        }
+
+        [Fact]
+        public void ClickingYatayTurnsTheChosenPage()
+        {
+            var main = StartMain();
+            var sizes = new List<string>();
+            AddTemplate(main, "Yatay", f =>
+            {
+                var yatay = Get<CheckBox>(f, "chkYatay");
+                foreach (int sayfa in new[] { 1, 0 })
+                {
+                    Get<ComboBox>(f, "cmbSayfa").SelectedIndex = sayfa;
+                    // What a click of the mouse does, which under Mono can come before the box has focus.
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(yatay, new object[] { EventArgs.Empty });
+                    sizes.Add($"{Get<NumericUpDown>(f, "txtEn").Value}x{Get<NumericUpDown>(f, "txtBoy").Value}");
+                }
+            });
+            Assert.Equal(new[] { "210x148", "210x297" }, sizes);
+            main.Close();
+        }
+
+        [Fact]
+        public void TurkishCapitalsKeepTheirMarksInADrawing()
+        {
+            // The highest row with ink in a drawing of one text node.
+            int Top(string text)
+            {
+                var d = new Diagram();
+                d.Model.LineStyle.LineWidth = 0;
+                d.Model.Nodes.Add(new TextNode(new RectangleF(4, 4, 300, 40)) { Text = text });
+                var image = (Bitmap)d.ExportDiagramAsImage(false);
+                for (int y = 0; ; y++)
+                    for (int x = 0; x < 300; x++)
+                        if (image.GetPixel(x, y).R < 128) return y;
+            }
+            Assert.True(Top("ĞİÖÜ") < Top("GIOU"));
         }
 
         [Fact]

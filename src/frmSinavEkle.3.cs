@@ -310,8 +310,18 @@ namespace TestMatik
             cmd.ExecuteNonQuery();
             // The exam is shown again from the database, so the new rows' ids reach currentSinav
             // and the next save updates them instead of inserting them again.
+            // The file, page and frame of a question live only on its card, so each new card
+            // takes them from the card that showed the same section and number before.
             int seciliBolum = tabSinav.SelectedIndex;
+            List<uctSoru> eskiKartlar = tabSinav.TabPages.Cast<TabPage>().SelectMany(t => t.Controls[0].Controls.Cast<uctSoru>()).ToList();
             SinavGoster(cmbSinav.Text);
+            foreach (uctSoru kart in tabSinav.TabPages.Cast<TabPage>().SelectMany(t => t.Controls[0].Controls.Cast<uctSoru>()))
+            {
+                uctSoru eski = eskiKartlar.Find(o => o.Parent.Name == kart.Parent.Name && o.SoruNo == kart.SoruNo);
+                kart.Dosya = eski.Dosya;
+                kart.Sayfa = eski.Sayfa;
+                kart.Koordinatlar = eski.Koordinatlar;
+            }
             tabSinav.SelectedIndex = seciliBolum;
             EtiketYenile();
             Cursor = Cursors.Default;

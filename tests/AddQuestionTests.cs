@@ -157,6 +157,41 @@ namespace TestMatik.Tests
         }
 
         [Fact]
+        public void ASavedExamStillListsTheQuestionsOfAFileWithTheirPageAndFrame()
+        {
+            var frm = StartMain();
+            Insert("insert into Sinavlar(SinavAdi,Sinif,Kitapcik) values('Deneme','9A',1)");
+            Insert("insert into Bolumler(BolumNo,BolumAdi,SinavId) values(1,'Bolum 1',(select max(Id) from Sinavlar))");
+            Call(frm, "SinavListele", "Deneme");
+            Call(frm, "SinavGoster", "Deneme");
+            Answer(Pick(Data("q.pdf")), f =>
+            {
+                Click(f, "cmdSonraki_Click");
+                Drag(f, 190, 95, 370, 250);
+                Click(f, "cmdSoruEkle_Click");
+                Click(f, "cmdKaydet_Click");
+            });
+            Click(frm, "cmdSoruEkle_ButtonClick");
+            Click(frm, "cmdKaydet_ButtonClick");
+            Click(frm, "cmdKaydet_ButtonClick");
+            var seen = new List<object>();
+            Answer(Pick(Data("q.pdf")), f =>
+            {
+                var again = Cards(f, "flpSoru");
+                seen.Add(again.Count);
+                if (again.Count > 0) Raise(Get<PictureBox>(again[0], "picResim"), "Click");
+                seen.Add(Get<ToolStripComboBox>(f, "cmbSayfa").SelectedIndex);
+                seen.Add(Get<FrameControl>(f, "MyFc").Bounds);
+                Click(f, "cmdKaydet_Click");
+            });
+            Click(frm, "cmdSoruEkle_ButtonClick");
+            Click(frm, "cmdKaydet_ButtonClick");
+            Assert.Equal(new object[] { 1, 1, new Rectangle(190, 95, 180, 155) }, seen);
+            Assert.Equal("1|1", Scalar("select (select count(*) from Sorular)||'|'||(select count(*) from BolumSorular)"));
+            frm.Close();
+        }
+
+        [Fact]
         public void AFrameIsNormalisedRefusedUnder50PxAndCroppedFromItsCoordinates()
         {
             var page = new Bitmap(300, 200);

@@ -22,7 +22,7 @@ namespace TestMatik
         private void frmBanka_Load(object sender, EventArgs e)
         {
             AutoCompleteStringCollection Etiketler = new AutoCompleteStringCollection();
-            SQLiteConnection SQLiteConn = new SQLiteConnection(MyFunctions.ConnString);
+            using SQLiteConnection SQLiteConn = new SQLiteConnection(MyFunctions.ConnString);
             SQLiteConn.Open();
 
             // Tags, exam names and class names all go into one suggestion list, matching the three
@@ -212,7 +212,7 @@ namespace TestMatik
             {
                 return;
             }
-            SQLiteConnection SQLiteConn = new SQLiteConnection(MyFunctions.ConnString);
+            using SQLiteConnection SQLiteConn = new SQLiteConnection(MyFunctions.ConnString);
             SQLiteConn.Open();
             int basarili = 0;
             int hatali = 0;
@@ -225,7 +225,7 @@ namespace TestMatik
                     secildi = true;
                     // The NOT EXISTS check leaves questions that are in a section untouched. Zero
                     // affected rows is counted as hatali.
-                    SQLiteCommand command = new SQLiteCommand("Delete from Sorular where Id=@Id and not exists (Select SoruId from BolumSorular where SoruId=@Id)", SQLiteConn);
+                    using SQLiteCommand command = new SQLiteCommand("Delete from Sorular where Id=@Id and not exists (Select SoruId from BolumSorular where SoruId=@Id)", SQLiteConn);
                     command.Parameters.AddWithValue("@Id", (ctl as uctSoru).SoruId);
                     long etkilenen = command.ExecuteNonQuery();
                     if (etkilenen != 0)
@@ -281,10 +281,25 @@ namespace TestMatik
             {
                 return;
             }
-            SQLiteConnection SQLiteConn = new SQLiteConnection(MyFunctions.ConnString);
+            using SQLiteConnection SQLiteConn = new SQLiteConnection(MyFunctions.ConnString);
             SQLiteConn.Open();
-            SQLiteCommand command = new SQLiteCommand("Delete from Sorular where not exists (Select SoruId from BolumSorular where SoruId=Sorular.Id)", SQLiteConn);
+            using SQLiteCommand command = new SQLiteCommand("Delete from Sorular where not exists (Select SoruId from BolumSorular where SoruId=Sorular.Id)", SQLiteConn);
             long basarili = command.ExecuteNonQuery();
+            // Selected questions that were deleted leave the selection too, as in button1_Click.
+            foreach (uctSoru ctl in flpSecim.Controls.Cast<uctSoru>().ToList())
+            {
+                using SQLiteCommand kalan = new SQLiteCommand("Select count(*) from Sorular where Id=@Id", SQLiteConn);
+                kalan.Parameters.AddWithValue("@Id", ctl.SoruId);
+                if ((long)kalan.ExecuteScalar() == 0)
+                {
+                    Sorular.RemoveAll(o => o.SoruId == ctl.SoruId);
+                    flpSecim.Controls.Remove(ctl);
+                }
+            }
+            foreach (Control ctl in flpSecim.Controls)
+            {
+                (ctl as uctSoru).SoruNo = flpSecim.Controls.IndexOf(ctl) + 1;
+            }
 
             MessageBox.Show(String.Format("{0} adet soru silindi.", basarili), "Sonuç");
             if (basarili > 0)

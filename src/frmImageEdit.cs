@@ -33,7 +33,7 @@ namespace TestMatik
         {
             // Works on a copy so that _soru.Resim stays untouched until the dialog is saved.
             OrgBitmap = new Bitmap(_soru.Resim.Width, _soru.Resim.Height);
-            Graphics.FromImage(OrgBitmap).DrawImage(_soru.Resim, 0, 0);
+            using (Graphics g = Graphics.FromImage(OrgBitmap)) g.DrawImage(_soru.Resim, 0, 0);
             picSoru.Image = OrgBitmap;
             picSecim.Image = null;
             // Parenting picSecim to picSoru makes its transparent background show picSoru beneath.
@@ -71,9 +71,9 @@ namespace TestMatik
                     // before this pass, not with a pixel already rewritten below.
                     ReadPixels(OrgBitmap);
                     // The loops start at 1 so that i - 1 and j - 1 stay inside the buffer.
-                    for (int i = 1; i < OrgBitmap.Height - 2; i++)
+                    for (int i = 1; i < OrgBitmap.Height - 1; i++)
                     {
-                        for (int j = 1; j < OrgBitmap.Width - 2; j++)
+                        for (int j = 1; j < OrgBitmap.Width - 1; j++)
                         {
                             // modify the pixels
                             int R = 0, G = 0, B = 0;
@@ -133,7 +133,7 @@ namespace TestMatik
                 new float[] {0, 0, 0, 1, 0},
                 new float[] {brightness, brightness, brightness, 0, 1}};
 
-            ImageAttributes imgAttributes = new ImageAttributes();
+            using ImageAttributes imgAttributes = new ImageAttributes();
             imgAttributes.ClearColorMatrix();
             imgAttributes.SetColorMatrix(new ColorMatrix(colorMatrixElements),
                                          ColorMatrixFlag.Default,
@@ -157,8 +157,11 @@ namespace TestMatik
                 }
             }
             else
-                Graphics.FromImage(bt).DrawImage(OrgBitmap, new Rectangle(0, 0, bt.Width, bt.Height), 0, 0, OrgBitmap.Width, OrgBitmap.Height, GraphicsUnit.Pixel, imgAttributes);
+                using (Graphics g = Graphics.FromImage(bt)) g.DrawImage(OrgBitmap, new Rectangle(0, 0, bt.Width, bt.Height), 0, 0, OrgBitmap.Width, OrgBitmap.Height, GraphicsUnit.Pixel, imgAttributes);
+            // The previous preview is released; OrgBitmap stays, since every redraw starts from it.
+            Image onceki = picSoru.Image;
             picSoru.Image = bt;
+            if (onceki != OrgBitmap) onceki.Dispose();
             Cursor = Cursors.Default;
         }
         private void tbParlaklik_Scroll(object sender, EventArgs e)
@@ -189,6 +192,7 @@ namespace TestMatik
         /// </summary>
         public void sbSecimCiz()
         {
+            picSecim.Image?.Dispose();
             picSecim.Image = null;
             picSecim.Parent = picSoru;
             picSecim.Left = 0;
@@ -252,7 +256,7 @@ namespace TestMatik
                 rect.Height = h;
                 rect.Width = w;
                 // An alpha of 100 keeps the picture visible under the red fill.
-                SolidBrush sbr1 = new SolidBrush(Color.FromArgb(100, Color.Red));
+                using SolidBrush sbr1 = new SolidBrush(Color.FromArgb(100, Color.Red));
                 gr.FillRectangle(sbr1, rect);
             }
         }
@@ -454,9 +458,10 @@ namespace TestMatik
                 // picSoru coordinates.
                 Rectangle rect = new Rectangle(orgY, orgX, orgW, orgH);
                 // The white fill goes into OrgBitmap, so later slider changes, which all start
-                // from OrgBitmap, keep the erased area.
-                Graphics.FromImage(OrgBitmap).FillRectangle(Brushes.White, rect);
-                picSoru.Image = OrgBitmap;
+                // from OrgBitmap, keep the erased area. The preview is then made again from it
+                // with the sliders' brightness and contrast.
+                using (Graphics g = Graphics.FromImage(OrgBitmap)) g.FillRectangle(Brushes.White, rect);
+                ResimAyarlar();
                 cmdSil.Enabled = false;
             }
         }
@@ -467,9 +472,11 @@ namespace TestMatik
         /// </summary>
         private void cmdYenidenYukle_Click(object sender, EventArgs e)
         {
+            Bitmap eski = OrgBitmap;
             OrgBitmap = new Bitmap(_soru.Resim.Width, _soru.Resim.Height);
-            Graphics.FromImage(OrgBitmap).DrawImage(_soru.Resim, 0, 0);
+            using (Graphics g = Graphics.FromImage(OrgBitmap)) g.DrawImage(_soru.Resim, 0, 0);
             picSoru.Image = OrgBitmap;
+            eski.Dispose();
             tbKarsitlik.Value = 0;
             tbParlaklik.Value = 0;
             trbNetlik.Value = 0;

@@ -332,10 +332,11 @@ namespace TestMatik
 
         private void cmdFont_Click_1(object sender, EventArgs e)
         {
-            FontDialog dlg = new FontDialog();
-            // The dialog starts from the current font. ShowColor makes dlg.Color the text colour.
-            // On cancel, neither the font nor the colour changes.
+            using FontDialog dlg = new FontDialog();
+            // The dialog starts from the current font and text colour. ShowColor makes dlg.Color
+            // the text colour. On cancel, neither the font nor the colour changes.
             dlg.Font = txtFont.Font;
+            dlg.Color = txtFont.ForeColor;
             dlg.ShowColor = true;
             if (dlg.ShowDialog(this) == DialogResult.OK)
             {

@@ -227,15 +227,15 @@ namespace TestMatik
                 return;
             }
 
-            // The database is checked only when an already loaded template is being renamed.
+            // The database is checked for a new template and when a loaded one is being renamed.
             // Keeping the same name would match the template's own row and always count as a
             // duplicate.
-            if(MyFunctions.currentSablon != null && MyFunctions.currentSablon.SablonAdi!=txtSablonAdi.Text)
+            if(MyFunctions.currentSablon == null || MyFunctions.currentSablon.SablonAdi!=txtSablonAdi.Text)
             {
-                SQLiteConnection conn = new SQLiteConnection(MyFunctions.ConnString);
+                using SQLiteConnection conn = new SQLiteConnection(MyFunctions.ConnString);
                 conn.Open();
 
-                SQLiteCommand com = new SQLiteCommand("Select count(*) from Sablonlar where SablonAdi=@SablonAdi", conn);
+                using SQLiteCommand com = new SQLiteCommand("Select count(*) from Sablonlar where SablonAdi=@SablonAdi", conn);
                 com.Parameters.AddWithValue("@SablonAdi", txtSablonAdi.Text);
                 // SQLite returns count(*) as a 64-bit integer, hence the cast to long.
                 if ((long)com.ExecuteScalar() > 0)
@@ -657,10 +657,10 @@ namespace TestMatik
                 return;
             }
 
-            SQLiteConnection conn = new SQLiteConnection(MyFunctions.ConnString);
+            using SQLiteConnection conn = new SQLiteConnection(MyFunctions.ConnString);
             conn.Open();
 
-            SQLiteCommand com = new SQLiteCommand("Select count(*) from Sablonlar where SablonAdi=@SablonAdi", conn);
+            using SQLiteCommand com = new SQLiteCommand("Select count(*) from Sablonlar where SablonAdi=@SablonAdi", conn);
             com.Parameters.AddWithValue("@SablonAdi", txtSablonAdi.Text);
             if ((long)com.ExecuteScalar() > 0)
             {

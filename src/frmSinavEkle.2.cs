@@ -306,7 +306,7 @@ namespace TestMatik
             frmSablonEkle sablonEkle = new frmSablonEkle();
             if (sablonEkle.ShowDialog(this) == DialogResult.OK)
             {
-                SQLiteConnection cnn = new SQLiteConnection(MyFunctions.ConnString);
+                using SQLiteConnection cnn = new SQLiteConnection(MyFunctions.ConnString);
                 cnn.Open();
 
                 // The column list and the value list must stay in the same order. There are 16 of
@@ -326,7 +326,7 @@ namespace TestMatik
 
                 // All statements go in one command and run in order, so the heading inserts see
                 // the new template row.
-                SQLiteCommand cmd = new SQLiteCommand(SqlSablon, cnn);
+                using SQLiteCommand cmd = new SQLiteCommand(SqlSablon, cnn);
                 cmd.Parameters.AddWithValue("@SablonAdi", MyFunctions.currentSablon.SablonAdi);
                 cmd.Parameters.AddWithValue("@KagitBoyutu", MyFunctions.currentSablon.KagitBoyutu);
                 cmd.Parameters.AddWithValue("@Yatay", MyFunctions.currentSablon.Yatay);
@@ -369,11 +369,11 @@ namespace TestMatik
                 DialogResult dr = sablonEkle.ShowDialog();
                 if (dr == DialogResult.OK)
                 {
-                    SQLiteConnection cnn = new SQLiteConnection(MyFunctions.ConnString);
+                    using SQLiteConnection cnn = new SQLiteConnection(MyFunctions.ConnString);
                     cnn.Open();
 
                     string QuerySablon = "Update Sablonlar set SablonAdi=@SablonAdi,KagitBoyutu=@KagitBoyutu,Genislik=" + MyFunctions.currentSablon.Genislik + ",Yukseklik=" + MyFunctions.currentSablon.Yukseklik + ",Yatay=@Yatay,KbSol=" + MyFunctions.currentSablon.KbSol +
-                        ",KbSag=" + MyFunctions.currentSablon.KbSag + ",KbUst=" + MyFunctions.currentSablon.KbUst + ",KbAlt=" + MyFunctions.currentSablon.KbAlt + ",SutunSayisi=" + MyFunctions.currentSablon.SutunSayisi + ",SutunCizgi=@SutunCizgi,BolumYeniSayfa=@BolumYeniSayfa,SutunMesafe=" + MyFunctions.currentSablon.SutunMesafe +
+                        ",KbSag=" + MyFunctions.currentSablon.KbSag + ",KbUst=" + MyFunctions.currentSablon.KbUst + ",KbAlt=" + MyFunctions.currentSablon.KbAlt + ",SutunSayisi=" + MyFunctions.currentSablon.SutunSayisi + ",SutunCizgi=@SutunCizgi,BolumYeniSayfa=@BolumYeniSayfa,SutunMesafe=" + MyFunctions.currentSablon.SutunMesafe + ",GenisSoruSutunSayisi=@GenisSoruSutunSayisi" +
                         ",SorularArasiMesafe=" + MyFunctions.currentSablon.SorularArasiMesafe + ",NumaraUstte=@NumaraUstte where Id=" + MyFunctions.currentSablon.Id + ";";
                     //Başlıkları da update edebilmek için önce başlıkları delete edip tekrar ekliyoruz.
                     QuerySablon += "Delete from Basliklar where SablonId=" + MyFunctions.currentSablon.Id + ";";
@@ -385,13 +385,14 @@ namespace TestMatik
                          b.Genislik + "," + b.Yukseklk + ");";
                     }
 
-                    SQLiteCommand cmd = new SQLiteCommand(QuerySablon, cnn);
+                    using SQLiteCommand cmd = new SQLiteCommand(QuerySablon, cnn);
                     cmd.Parameters.AddWithValue("@SablonAdi", MyFunctions.currentSablon.SablonAdi);
                     cmd.Parameters.AddWithValue("@KagitBoyutu", MyFunctions.currentSablon.KagitBoyutu);
                     cmd.Parameters.AddWithValue("@Yatay", MyFunctions.currentSablon.Yatay);
                     cmd.Parameters.AddWithValue("@SutunCizgi", MyFunctions.currentSablon.SutunCizgi);
                     cmd.Parameters.AddWithValue("@BolumYeniSayfa", MyFunctions.currentSablon.BolumYeniSayfa);
                     cmd.Parameters.AddWithValue("@NumaraUstte", MyFunctions.currentSablon.NumaraUstte);
+                    cmd.Parameters.AddWithValue("@GenisSoruSutunSayisi", MyFunctions.currentSablon.GenisSoruSutunSayisi);
                     foreach (Baslik b in MyFunctions.currentSablon.Basliklar)
                     {
                         cmd.Parameters.AddWithValue("@Aktif" + MyFunctions.currentSablon.Basliklar.IndexOf(b), b.Aktif);
@@ -412,7 +413,7 @@ namespace TestMatik
                 }
                 else if (dr == DialogResult.Yes)
                 {
-                    SQLiteConnection cnn = new SQLiteConnection(MyFunctions.ConnString);
+                    using SQLiteConnection cnn = new SQLiteConnection(MyFunctions.ConnString);
                     cnn.Open();
 
                     // The original row stays as it was, and the edited values become a new row
@@ -426,7 +427,7 @@ namespace TestMatik
                         b.Genislik + "," + b.Yukseklk + ");";
                     }
                    
-                    SQLiteCommand cmd = new SQLiteCommand(SqlSablon, cnn);
+                    using SQLiteCommand cmd = new SQLiteCommand(SqlSablon, cnn);
                     cmd.Parameters.AddWithValue("@SablonAdi", MyFunctions.currentSablon.SablonAdi);
                     cmd.Parameters.AddWithValue("@KagitBoyutu", MyFunctions.currentSablon.KagitBoyutu);
                     cmd.Parameters.AddWithValue("@Yatay", MyFunctions.currentSablon.Yatay);

@@ -30,7 +30,7 @@ namespace TestMatik
         /// </summary>
         private void SablonYukle(string SablonAdi)
         {
-            SQLiteConnection conn = new SQLiteConnection(MyFunctions.ConnString);
+            using SQLiteConnection conn = new SQLiteConnection(MyFunctions.ConnString);
             conn.Open();
             SQLiteCommand cmd = new SQLiteCommand("Select * from Sablonlar where SablonAdi=@SablonAdi", conn);
             cmd.Parameters.AddWithValue("@SablonAdi", SablonAdi);
@@ -182,7 +182,7 @@ namespace TestMatik
             Cursor = Cursors.WaitCursor;
             KitapciklariOlustur();
 
-            SQLiteConnection conn = new SQLiteConnection(MyFunctions.ConnString);
+            using SQLiteConnection conn = new SQLiteConnection(MyFunctions.ConnString);
             conn.Open();
             String SqlDelete = "";
             String GrupIds = "";
@@ -313,11 +313,12 @@ namespace TestMatik
             // The file, page and frame of a question live only on its card, so each new card
             // takes them from the card that showed the same section and number before.
             int seciliBolum = tabSinav.SelectedIndex;
-            List<uctSoru> eskiKartlar = tabSinav.TabPages.Cast<TabPage>().SelectMany(t => t.Controls[0].Controls.Cast<uctSoru>()).ToList();
+            // The panels' names are noted first, since SinavGoster releases the old cards.
+            var eskiKartlar = tabSinav.TabPages.Cast<TabPage>().SelectMany(t => t.Controls[0].Controls.Cast<uctSoru>().Select(k => (Panel: t.Controls[0].Name, Kart: k))).ToList();
             SinavGoster(cmbSinav.Text);
             foreach (uctSoru kart in tabSinav.TabPages.Cast<TabPage>().SelectMany(t => t.Controls[0].Controls.Cast<uctSoru>()))
             {
-                uctSoru eski = eskiKartlar.Find(o => o.Parent.Name == kart.Parent.Name && o.SoruNo == kart.SoruNo);
+                uctSoru eski = eskiKartlar.Find(o => o.Panel == kart.Parent.Name && o.Kart.SoruNo == kart.SoruNo).Kart;
                 kart.Dosya = eski.Dosya;
                 kart.Sayfa = eski.Sayfa;
                 kart.Koordinatlar = eski.Koordinatlar;

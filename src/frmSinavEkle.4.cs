@@ -281,6 +281,7 @@ namespace TestMatik
                                     PdfDocument MyDocument = new PdfDocument();
                                     PdfPage MyMeasurePage = MyDocument.Pages.Add();
                                     float ResHeight = MyTextElement.Draw(MyMeasurePage, new RectangleF(0, 0, ResGenislik, MyMeasurePage.GetClientSize().Height)).Bounds.Bottom;
+                                    MyDocument.Close(true);
 
                                     if (SonY + ResHeight > MyPageSize.Height + 1)
                                     {
@@ -402,8 +403,9 @@ namespace TestMatik
                     }
 
 
+                    // The height follows the width found above, scaled once by DuseyOlcek.
                     MyRatio2 = SoruKenarGenisligi2 / img2.Width;
-                    MyImageHeight2 = MySoru.DuseyOlcek * MyImageHeight2 / 100;
+                    MyImageHeight2 = MySoru.DuseyOlcek * (img2.Height * MyRatio2) / 100;
 
                     PdfBrush fntBrush = PdfBrushes.Black;
 
@@ -506,7 +508,7 @@ namespace TestMatik
                         PrintedAreas.Add(new PrintedArea()
                         {
                             PageNumber = MyPdf.Pages.IndexOf(MyPage) + 1,
-                            X = SonX + 15,
+                            X = SonX,
                             Y = SonY,
                             Height = ImgHeight,
                             Width = ImgWidth,

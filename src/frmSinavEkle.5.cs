@@ -50,9 +50,9 @@ namespace TestMatik
                 }
                 Birim.ConvertUnits(MyDiagram.Model.DocumentSize.Width, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Pixel);
                 Birim.ConvertUnits(MyDiagram.Model.DocumentSize.Height, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Pixel);
-                Image Resim = MyDiagram.ExportDiagramAsImage(false);
+                using Image Resim = MyDiagram.ExportDiagramAsImage(false);
                 //Beyaz kenarlı olması sayesinde sorular arası net görünüm sağlıyor
-                Graphics graph = Graphics.FromImage(Resim);
+                using Graphics graph = Graphics.FromImage(Resim);
                 Rectangle rectangle = new Rectangle();
 
                 // Paints a 2-pixel white strip along the bottom edge, then along the right edge.
@@ -99,7 +99,7 @@ namespace TestMatik
             if (MyBaslik != null && MyBaslik.Aktif && MyBaslik.Data != null)
             {
                 Diagram MyDiagram = new Diagram();
-                MemoryStream ms = new MemoryStream(MyBaslik.Data, 0, MyBaslik.Data.Length);
+                using MemoryStream ms = new MemoryStream(MyBaslik.Data, 0, MyBaslik.Data.Length);
                 ms.Position = 0;
                 MyDiagram.LoadBinary(ms);
                 MyDiagram.Model.LineStyle.LineWidth = 0;
@@ -119,7 +119,7 @@ namespace TestMatik
                 Birim.ConvertUnits(MyDiagram.Model.DocumentSize.Height, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Pixel);
                 Image Resim = MyDiagram.ExportDiagramAsImage(false);
                 //Beyaz kenarlı olması sayesinde sorular arası net görünüm sağlıyor
-                Graphics graph = Graphics.FromImage(Resim);
+                using Graphics graph = Graphics.FromImage(Resim);
                 Rectangle rectangle = new Rectangle();
 
                 rectangle.Y = Resim.Height - 2;
@@ -148,9 +148,9 @@ namespace TestMatik
             for (float MyY = SonY; (MyY + Yukseklik < PageSize.Height); MyY++)
             {
                 if (PrintedAreas.Where(o => o.PageNumber == PageNumber && ((o.Y <= MyY && o.Y + o.Height >= MyY &&
-                                                                  o.X <= SonX && o.X + o.Width >= SonX) ||
+                                                                  o.X <= SonX + Genislik && o.X + o.Width >= SonX) ||
                                                                   (MyY <= o.Y && MyY + Yukseklik >= o.Y &&
-                                                                 SonX >= o.X && SonX + Genislik <= o.X + o.Width))).Count() == 0)
+                                                                 SonX <= o.X + o.Width && SonX + Genislik >= o.X))).Count() == 0)
                 {
                     MySonY = MyY;
                     break;
@@ -319,9 +319,9 @@ namespace TestMatik
             if (Isim == cmbSinav.Text) return;
             // Names must stay unique. Any existing exam with exactly this name stops the rename.
             string SqlKomutu = "Select count(*) from Sinavlar where SinavAdi=@SinavAdi";
-            SQLiteConnection Conn = new SQLiteConnection(MyFunctions.ConnString);
+            using SQLiteConnection Conn = new SQLiteConnection(MyFunctions.ConnString);
             Conn.Open();
-            SQLiteCommand MyCommand = new SQLiteCommand(SqlKomutu, Conn);
+            using SQLiteCommand MyCommand = new SQLiteCommand(SqlKomutu, Conn);
             MyCommand.Parameters.AddWithValue("@SinavAdi", Isim);
             Object ObjRec = MyCommand.ExecuteScalar();
             if (ObjRec != null && Convert.ToInt32(ObjRec) > 0)
@@ -329,7 +329,7 @@ namespace TestMatik
                 MessageBox.Show("Daha önce bu isimde bir sınav kaydetmişsiniz. Lütfen başka bir isim verin.", "Uyarı");
                 return;
             }
-            SQLiteCommand MyUpdate = new SQLiteCommand("Update Sinavlar set SinavAdi=@SinavAdi where Id=@Id", Conn);
+            using SQLiteCommand MyUpdate = new SQLiteCommand("Update Sinavlar set SinavAdi=@SinavAdi where Id=@Id", Conn);
             MyUpdate.Parameters.AddWithValue("@SinavAdi", Isim);
             MyUpdate.Parameters.AddWithValue("@Id", MyFunctions.currentSinav.Id);
             MyUpdate.ExecuteNonQuery();
@@ -349,7 +349,7 @@ namespace TestMatik
                 return;
             }
             if (MessageBox.Show("Seçili sınavı silmeyi gerçekten istiyor musunuz?", "Sınav Sil", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No) return;
-            SQLiteConnection Conn = new SQLiteConnection(MyFunctions.ConnString);
+            using SQLiteConnection Conn = new SQLiteConnection(MyFunctions.ConnString);
             Conn.Open();
             // Child rows go first. BolumSorular is found through a subquery on Bolumler, so this
             // must run before Bolumler rows are deleted. Otherwise the subquery matches nothing
@@ -483,7 +483,7 @@ namespace TestMatik
             }
             if (MessageBox.Show(MyFunctions.currentSablon.SablonAdi + " isimli şablonu silmeyi gerçekten istiyor musunuz?", "Uyarı", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No) return;
 
-            SQLiteConnection Conn = new SQLiteConnection(MyFunctions.ConnString);
+            using SQLiteConnection Conn = new SQLiteConnection(MyFunctions.ConnString);
             Conn.Open();
             // Header rows are removed before their template.
             SQLiteCommand cmd = new SQLiteCommand("Delete from Basliklar where SablonId=@Id", Conn);

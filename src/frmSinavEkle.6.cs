@@ -143,6 +143,9 @@ public partial class frmSinavEkle : Form
         base.Cursor = Cursors.Default;
         tspSinav.Value = 0;
         frmRapor.ShowDialog(this);
+        // The report and its documents are released once it is closed.
+        frmRapor.Dispose();
+        list.ForEach(o => o.Close(true));
     }
 
     private void sonDosyalarıGösterToolStripMenuItem_Click(object sender, EventArgs e)
@@ -175,9 +178,9 @@ public partial class frmSinavEkle : Form
             // Rows come sorted by section number, then question number. Group header images are
             // matched by group name.
             string strSql = "Select BolumSorular.SoruNo,BolumSorular.SoruId,BolumSorular.BolumId,BolumSorular.SoruNoB,BolumSorular.SoruNoC,BolumSorular.SoruNoD,BolumSorular.GrupAdi,Sorular.Etiket,Sorular.Resim,Sorular.Cevap,Gruplar.BaslikResim,Bolumler.BolumNo,Bolumler.BolumAdi,Sinavlar.SinavAdi,Sinavlar.Kitapcik from BolumSorular left join Sorular on BolumSorular.SoruId=Sorular.Id left join Bolumler on BolumSorular.BolumId=Bolumler.Id left join Sinavlar on Bolumler.SinavId=Sinavlar.Id left join Gruplar on BolumSorular.GrupAdi=Gruplar.GrupAdi " + "where Sinavlar.Id=@SinavId order by BolumNo,SoruNo";
-            System.Data.SQLite.SQLiteConnection selectConnection = new System.Data.SQLite.SQLiteConnection(MyFunctions.ConnString);
+            using System.Data.SQLite.SQLiteConnection selectConnection = new System.Data.SQLite.SQLiteConnection(MyFunctions.ConnString);
             selectConnection.Open();
-            System.Data.SQLite.SQLiteDataAdapter sQLiteDataAdapter = new System.Data.SQLite.SQLiteDataAdapter(strSql, selectConnection);
+            using System.Data.SQLite.SQLiteDataAdapter sQLiteDataAdapter = new System.Data.SQLite.SQLiteDataAdapter(strSql, selectConnection);
             sQLiteDataAdapter.SelectCommand.Parameters.AddWithValue("@SinavId", MyFunctions.currentSinav.Id);
             System.Data.DataTable dataTable = new System.Data.DataTable();
             sQLiteDataAdapter.Fill(dataTable);
@@ -226,6 +229,9 @@ public partial class frmSinavEkle : Form
         base.Cursor = Cursors.Default;
         tspSinav.Value = 0;
         frmRapor.ShowDialog(this);
+        // The report and its documents are released once it is closed.
+        frmRapor.Dispose();
+        list.ForEach(o => o.Close(true));
     }
 
     private void cmdOlcekle_Click(object sender, EventArgs e)

@@ -148,7 +148,7 @@ namespace TestMatik
         /// </summary>
         private void EtiketYenile()
         {
-            SQLiteConnection myConn = new SQLiteConnection(MyFunctions.ConnString);
+            using SQLiteConnection myConn = new SQLiteConnection(MyFunctions.ConnString);
             myConn.Open();
             // length(Etiket) > 0 drops both empty strings and NULL, since length(NULL) is NULL.
             SQLiteDataAdapter myAdapter = new SQLiteDataAdapter("Select distinct Etiket from Sorular where length(Etiket)>0 order by Etiket", myConn);
@@ -236,10 +236,12 @@ namespace TestMatik
             MyPage.Graphics.DrawString("A KİTAPÇIĞI", normalFont, PdfBrushes.Black, sonuc);
             SonY += stringSize.Height;
             float firstY = SonY;
+            PdfPage ilkSayfa = MyPage;
             foreach (var item in MyFunctions.currentSinav.Bolumler)
             {
-                // Every section column starts at the same height, just under the two heading
-                // lines.
+                // Every section column starts on the first page at the same height, just under
+                // the two heading lines, and runs on over the pages that follow it.
+                MyPage = ilkSayfa;
                 SonY = firstY;
                 // Sections sit side by side in equal columns. With three sections and a 515 pt
                 // client width, BolumNo 1, 2 and 3 start at 0, about 171.7 and about 343.3 pt.
@@ -261,11 +263,12 @@ namespace TestMatik
                     // Rows advance by the height of the 10 pt section-title font, not the 9 pt
                     // answer font.
                     SonY += size.Height;
-                    // A new page is started once the pen passes 50 pt above the bottom of the
-                    // client area.
+                    // The column goes on to the next page once the pen passes 50 pt above the
+                    // bottom of the client area; that page is added when it is not there yet.
                     if (SonY > rect.Height - 50)
                     {
-                        MyPage = MyPdf.Pages.Add();
+                        int sonraki = MyPdf.Pages.IndexOf(MyPage) + 1;
+                        MyPage = sonraki < MyPdf.Pages.Count ? MyPdf.Pages[sonraki] : MyPdf.Pages.Add();
                         SonY = 0;
                     }
                 }
@@ -286,8 +289,10 @@ namespace TestMatik
                 MyPage.Graphics.DrawString("B KİTAPÇIĞI", normalFont, PdfBrushes.Black, sonuc);
                 SonY += stringSize.Height;
                 firstY = SonY;
+                ilkSayfa = MyPage;
                 foreach (var item in MyFunctions.currentSinav.Bolumler)
                 {
+                    MyPage = ilkSayfa;
                     SonY = firstY;
                     SonX = (item.BolumNo - 1) * rect.Width / MyFunctions.currentSinav.Bolumler.Count();
                     PdfFont underlineFont = (PdfFont)new PdfTrueTypeFont(new System.Drawing.Font("Arial", 10, System.Drawing.FontStyle.Underline), true);
@@ -308,7 +313,8 @@ namespace TestMatik
                         SonY += size.Height;
                         if (SonY > rect.Height - 50)
                         {
-                            MyPage = MyPdf.Pages.Add();
+                            int sonraki = MyPdf.Pages.IndexOf(MyPage) + 1;
+                            MyPage = sonraki < MyPdf.Pages.Count ? MyPdf.Pages[sonraki] : MyPdf.Pages.Add();
                             SonY = 0;
                         }
                     }
@@ -325,7 +331,7 @@ namespace TestMatik
         /// </summary>
         private void VeriTabaniGuncelle()
         {
-            SQLiteConnection myConn = new SQLiteConnection(MyFunctions.ConnString);
+            using SQLiteConnection myConn = new SQLiteConnection(MyFunctions.ConnString);
             myConn.Open();
             // SQLite rejects ADD for a column that already exists. The empty catch lets this run
             // on every start, so the upgrade can be repeated.
@@ -540,7 +546,7 @@ namespace TestMatik
                 var control = item as uctSoru;
                 if (control.Guid == guid)
                 {
-                    frmImageEdit frmF = new frmImageEdit(control.GetSoru());
+                    using frmImageEdit frmF = new frmImageEdit(control.GetSoru());
                     // Cancelling leaves both the control and the exam model unchanged.
                     if (frmF.ShowDialog(this) != DialogResult.OK)
                     {
@@ -567,6 +573,12 @@ namespace TestMatik
         private void GrupDuzenle(Guid guid)
         {
             MyFunctions.currentGrup = MyFunctions.currentSinav.Gruplar.Where(o => o.GrupAdi == guid).FirstOrDefault();
+            // A group that is gone leaves its questions ungrouped, as GrupKontrol does for them.
+            if (MyFunctions.currentGrup == null)
+            {
+                GrupKontrol();
+                return;
+            }
             TabPage tabpage = tabSinav.SelectedTab;
             int bolumNo = Convert.ToInt16(tabpage.Name.Substring(8, 1));
             FlowLayoutPanel flowpanel = tabpage.Controls.Find("flpBolum" + bolumNo.ToString(), true).FirstOrDefault() as FlowLayoutPanel;
@@ -591,7 +603,7 @@ namespace TestMatik
                 GrupKontrol();
                 return;
             }
-            var frm = new frmGrup(ctrlSorular);
+            using var frm = new frmGrup(ctrlSorular);
 
             if (frm.ShowDialog(this) != DialogResult.OK)
             {

@@ -32,6 +32,9 @@ namespace TestMatik
                 if (MySoru.Guid == guid)
                 {
                     MyPanel.Controls.Remove(MyCtl);
+                    // The card and its image belong to no other place, so both are released.
+                    MySoru.Resim.Dispose();
+                    MyCtl.Dispose();
 
                     // The booklet list is emptied only when a control with this guid was actually
                     // found and removed.
@@ -210,6 +213,8 @@ namespace TestMatik
         {
             Cursor = Cursors.WaitCursor;
 
+            // The tabs shown before are released with their panels and cards.
+            foreach (TabPage eskiTab in tabSinav.TabPages.Cast<TabPage>().ToList()) eskiTab.Dispose();
             tabSinav.TabPages.Clear();
 
             System.Data.SQLite.SQLiteConnection connection = new SQLiteConnection(MyFunctions.ConnString);

@@ -260,6 +260,7 @@ namespace TestMatik
         {
             /// Önce boyama yapan PictureBox kapatılır.
             /// Sonra çerçeveler çizilir
+            picSecim.Image?.Dispose();
             picSecim.Image = null;
             // picSecim is parented to picMain so that its transparent background shows the page
             // image underneath.
@@ -291,7 +292,7 @@ namespace TestMatik
                         r1.Y = Convert.ToInt16(katlar[1]);
                         r1.Height = Convert.ToInt16(katlar[3]);
                         r1.Width = Convert.ToInt16(katlar[2]);
-                        SolidBrush sb = new SolidBrush(Color.FromArgb(100, Color.Blue));
+                        using SolidBrush sb = new SolidBrush(Color.FromArgb(100, Color.Blue));
                         g.FillRectangle(sb, r1);
                     }
                 }
@@ -326,7 +327,7 @@ namespace TestMatik
             }
 
             Image clipImg = new Bitmap(W, H);
-            Graphics g = Graphics.FromImage(clipImg);
+            using Graphics g = Graphics.FromImage(clipImg);
             // White fill first, so transparent pixels of the page image end up white in the crop.
             g.Clear(Color.White);
             // Copies the frame area 1:1 in pixels, because frame coordinates equal image pixels.
@@ -338,6 +339,8 @@ namespace TestMatik
             AktifSoruCtl.Resim = clipImg;
             /// Artık resimde güncellenmiş oldu.
             AktifSoruCtl.Aktif = false;
+            AktifSoruCtl = null;
+            cmdGuncelle.Enabled = false;
             /// Artık seçimi de kaldırmış olduk.
             TumunuCiz();
         }
@@ -412,9 +415,9 @@ namespace TestMatik
 
                         if (MyHedef == "Grup")
                         {
-                            item.CevapAktif = false;
-                            item.EtiketAktif = false;
-                            item.ShowToolbar = false;
+                            NewUc.CevapAktif = false;
+                            NewUc.EtiketAktif = false;
+                            NewUc.ShowToolbar = false;
                         }
                         SecimiKaldir();
                         TumunuCiz();
@@ -529,6 +532,8 @@ namespace TestMatik
                         uctSoru uct = item as uctSoru;
                         if (uct.Checked)
                         {
+                            // A deleted question that is selected takes its frame with it.
+                            if (uct == AktifSoruCtl) SecimiKaldir();
                             flpSoru.Controls.Remove(uct);
                         }
                     }
@@ -554,7 +559,7 @@ namespace TestMatik
                 }
 
                 Image clipImg = new Bitmap(W, H);
-                Graphics g = Graphics.FromImage(clipImg);
+                using Graphics g = Graphics.FromImage(clipImg);
                 g.Clear(Color.White);
                 g.DrawImage(picMain.Image, new Rectangle(0, 0, clipImg.Width, clipImg.Height), new Rectangle(X, Y, W, H), GraphicsUnit.Pixel);
                 // In group mode the crop goes to frmGrup and the form closes; no item is created.
@@ -603,6 +608,8 @@ namespace TestMatik
             if ((MyGorev == "File" || MyGorev == "Grup") && MyDosyaTuru == "pdf")
             {
                 Bitmap img = pdvMain.ExportAsImage(sayfaNo);
+                // The page shown before was rendered for this form alone, so it is released.
+                picMain.Image?.Dispose();
                 picMain.Image = img;
             }
             else
@@ -656,6 +663,7 @@ namespace TestMatik
         /// </summary>
         public void sbSecimCiz()
         {
+            picSecim.Image?.Dispose();
             picSecim.Image = null;
             picSecim.Parent = picMain;
             picSecim.Left = 0;
@@ -682,7 +690,7 @@ namespace TestMatik
                 r1.Height = H;
                 r1.Width = W;
 
-                SolidBrush sb = new SolidBrush(Color.FromArgb(100, Color.Red));
+                using SolidBrush sb = new SolidBrush(Color.FromArgb(100, Color.Red));
                 g.FillRectangle(sb, r1);
             }
         }

@@ -59,6 +59,13 @@ namespace Syncfusion.Pdf
 
         public void Save(string path) => File.WriteAllBytes(path.Replace('\\', '/'), Bytes());
 
+        /// <summary>Ends drawing on the pages and releases the document.</summary>
+        public void Close(bool completely)
+        {
+            foreach (PdfPage page in Pages.List) page.Graphics.Close();
+            Doc.Dispose();
+        }
+
         public void Save(Stream stream)
         {
             byte[] bytes = Bytes();

@@ -206,6 +206,12 @@ namespace TestMatik.Tests
             Assert.Equal("100|50|120|80", card.Koordinatlar);
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)card.Resim).GetPixel(0, 0).ToArgb());
 
+            // Each move of a drag draws a new overlay and releases the one before.
+            Call(f, "picSecim_MouseDown", f, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            Call(f, "picSecim_MouseMove", f, new MouseEventArgs(MouseButtons.Left, 0, 30, 30, 0));
+            Image overlay = Get<PictureBox>(f, "picSecim").Image;
+            Call(f, "picSecim_MouseMove", f, new MouseEventArgs(MouseButtons.Left, 0, 40, 40, 0));
+            Assert.Throws<ArgumentException>(() => overlay.Width);
             Drag(f, 10, 10, 40, 150);
             Assert.False(fc.Visible);
             Assert.False(Get<ToolStripItem>(f, "cmdSoruEkle").Enabled);
@@ -291,8 +297,13 @@ namespace TestMatik.Tests
             Messages.Clear();
             Answer(Close(DialogResult.Yes), Close(DialogResult.OK));
             Click(f, "button1_Click");
+            // A chosen question that the purge deletes leaves the choice too.
+            Cards(f, "flpBanka").ForEach(c => c.Checked = c.SoruId == free2);
+            Click(f, "cmdSec_Click");
             Answer(Close(DialogResult.Yes), Close(DialogResult.OK));
             Click(f, "button2_Click");
+            Assert.Empty(Cards(f, "flpSecim"));
+            Assert.Empty(f.Sorular);
             Assert.Equal("1 adet soru silindi. 1 adet soru bir sınavın içinde yer aldığı için silinemedi.", Messages[1]);
             Assert.Equal("1 adet soru silindi.", Messages[3]);
             Assert.Equal(new[] { used }, Cards(f, "flpBanka").Select(c => c.SoruId));
@@ -329,14 +340,22 @@ namespace TestMatik.Tests
                 Drag(f, 2, 2, 12, 20);
                 Click(f, "cmdSil_Click");
                 seen.Add(pixel(5));
+                // Erasing keeps the brightness set before it.
+                var bright = Get<TrackBar>(f, "tbParlaklik");
+                bright.Value = 20;
+                bright.Focus();
+                Call(f, "tbParlaklik_Scroll", bright, EventArgs.Empty);
+                Drag(f, 40, 2, 50, 20);
+                Click(f, "cmdSil_Click");
+                seen.Add(pixel(30));
                 Get<Button>(f, "cmdKaydet").PerformClick();
             });
             // The card's edit button stands on its toolbar, right of Sil.
             var edit = Get<ToolStripItem>(Cards(frm, "flpBolum1")[0], "cmdDuzenle");
             Assert.True(edit.Placement == ToolStripItemPlacement.Main && edit.Bounds.Left >= edit.Owner.Items[0].Bounds.Right);
             edit.PerformClick();
-            // The edge sharpened to white, brightened (+51), contrast halved (255 / 2 + 51); reloaded; erased.
-            Assert.Equal(new[] { 255, 255, 178, 200, 255 }, seen);
+            // The edge sharpened to white, brightened (+51), contrast halved (255 / 2 + 51); reloaded; erased; brightened and erased elsewhere.
+            Assert.Equal(new[] { 255, 255, 178, 200, 255, 251 }, seen);
             var card = Cards(frm, "flpBolum1")[0];
             Assert.Equal(255, ((Bitmap)card.Resim).GetPixel(5, 10).R);
             Assert.Same(card.Resim, Model[0].Resim);

@@ -125,6 +125,7 @@ namespace TestMatik.Tests
             var frm = StartMain();
             ChooseTemplate(frm);
             MyFunctions.currentSinav = SmallExam();
+            MyFunctions.currentSinav.Bolumler[0].Sorular[2].DuseyOlcek = 80;
             Get<ToolStripComboBox>(frm, "cmbKitapcik").SelectedIndex = 1;
             // Choosing two booklets shuffles booklet B; the test sets its order back.
             var b = new Dictionary<string, int> { ["A"] = 2, ["B"] = 3, ["C"] = 1, ["D"] = 2, ["E"] = 1 };
@@ -141,6 +142,9 @@ namespace TestMatik.Tests
             Call(frm, "cmdYazdir_ButtonClick", frm, EventArgs.Empty);
             rapor.Dispose();
 
+            // The question scaled to 80 % in height is drawn at 80 % of its 300 x 200 shape, in both booklets.
+            var scaled = Get<List<PrintedArea>>(frm, "PrintedAreas").Single(o => o.Tur == "Soru" && o.BolumNo == 1 && o.Grup == Guid.Empty);
+            Assert.Equal(scaled.Width * 2 / 3 * 0.8f, scaled.Height, 2);
             Assert.Equal(new[] { "Kitapçık A", "Kitapçık B", "Cevap Anahtarı" }, shown);
             Assert.Equal(10, maximum);
             string dir = Path.Combine(MyFunctions.MyAppDataFolder.Replace('\\', '/'), "7");
@@ -163,6 +167,27 @@ namespace TestMatik.Tests
 
             Assert.Equal("CEVAP ANAHTARI A KİTAPÇIĞI Fizik Kimya 1. A 1. D 2. B 2. E 3. C", Text(key, 1));
             Assert.Equal("CEVAP ANAHTARI B KİTAPÇIĞI Fizik Kimya 1. C 1. E 2. A 2. D 3. B", Text(key, 2));
+            frm.Close();
+        }
+
+        [Fact]
+        public void AnAnswerKeyColumnRunsOnToTheNextPageAndTheNextSectionStaysBesideIt()
+        {
+            var frm = StartMain();
+            ChooseTemplate(frm);
+            var sinav = new Sinav { Id = 7, SinavAdi = "Uzun", Sinif = "9-A" };
+            sinav.Bolumler.Add(new Bolum { BolumNo = 1, BolumAdi = "Fizik" });
+            sinav.Bolumler.Add(new Bolum { BolumNo = 2, BolumAdi = "Kimya", Sorular = { Question(1, 0, "D") } });
+            for (int i = 1; i <= 70; i++) sinav.Bolumler[0].Sorular.Add(Question(i, 0, "A"));
+            MyFunctions.currentSinav = sinav;
+            Get<ToolStripComboBox>(frm, "cmbKitapcik").SelectedIndex = 0;
+            Answer(f => f.Close());
+            Call(frm, "cmdYazdir_ButtonClick", frm, EventArgs.Empty);
+            string key = Path.Combine(MyFunctions.MyAppDataFolder.Replace('\\', '/'), "7", "Cevap Anahtarı.pdf");
+            Assert.Equal(2, Pages(key));
+            Assert.Contains("Fizik Kimya 1. A 1. D 2. A", Text(key, 1));
+            Assert.DoesNotContain("Kimya", Text(key, 2));
+            Assert.Contains("70.A", Text(key, 2));
             frm.Close();
         }
 

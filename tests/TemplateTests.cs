@@ -158,7 +158,19 @@ namespace TestMatik.Tests
             Assert.Equal(1.5f, node.LineStyle.LineWidth);
             Assert.Equal(("DejaVu Sans", 14f, FontStyle.Italic | FontStyle.Underline), (node.FontStyle.Family, node.FontStyle.Size, node.FontStyle.Style));
             Assert.Equal((StringAlignment.Far, StringAlignment.Center), (node.HorizontalAlignment, node.VerticalAlignment));
+
+            // The font dialog opens with the text's colour, so confirming it unchanged keeps that colour.
+            Answer(n =>
+            {
+                Answer(d => All(d).OfType<Button>().First(b => b.Text == "OK").PerformClick());
+                Call(n, "cmdFont_Click_1", n, EventArgs.Empty);
+                Get<Button>(n, "cmdKaydet").PerformClick();
+            });
+            new frmNodeEdit(node).ShowDialog();
+            Assert.Equal(Color.Navy.ToArgb(), node.FontColorStyle.Color.ToArgb());
         }
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => All(k).Prepend(k));
 
         [Fact]
         public void EditSavedWithOKUpdatesTheTemplateInPlace()
@@ -169,10 +181,11 @@ namespace TestMatik.Tests
             {
                 Get<TextBox>(f, "txtSablonAdi").Text = "Yeni";
                 Set(f, "txtKbSol", 30);
+                Set(f, "txtGenisSoru", 1);
                 Draw(f, "cmdBolumBaslik_Click", null, new Ellipse(new RectangleF(0, 0, 20, 20)));
                 Click(f, "cmdKaydet_Click");
             });
-            Assert.Equal("Yeni/30", Scalar("select SablonAdi || '/' || KbSol from Sablonlar"));
+            Assert.Equal("Yeni/30/1", Scalar("select SablonAdi || '/' || KbSol || '/' || GenisSoruSutunSayisi from Sablonlar"));
             Assert.Equal("BolumBaslik", Scalar("select group_concat(BaslikTuru) from Basliklar where Data is not null"));
             Assert.Equal(6L, Scalar("select count(*) from Basliklar"));
             Assert.Equal(new[] { "Yeni" }, Get<ToolStripComboBox>(main, "cmbSablonlar").Items.Cast<string>());
@@ -212,6 +225,15 @@ namespace TestMatik.Tests
             Click(main, "cmdSablonEkle_Click");
             AddTemplate(main, "Bir");
             AddTemplate(main, "İki");
+            // A new template may not take a name in use either.
+            Answer(f =>
+            {
+                Get<TextBox>(f, "txtSablonAdi").Text = "Bir";
+                Answer(Close(DialogResult.OK));
+                Click(f, "cmdKaydet_Click");
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Click(main, "cmdSablonEkle_Click");
             Edit(main, f =>
             {
                 var name = Get<TextBox>(f, "txtSablonAdi");
@@ -226,7 +248,7 @@ namespace TestMatik.Tests
                 name.Text = "İki";
                 Click(f, "cmdKaydet_Click");
             });
-            Assert.Equal(new[] { "Lütfen şablona bir  isim veriniz.", "Kopyasını kaydedebilmek için Lütfen şablona farklı bir isim veriniz.",
+            Assert.Equal(new[] { "Lütfen şablona bir  isim veriniz.", "Bu isimde bir kayıt mevcut.", "Kopyasını kaydedebilmek için Lütfen şablona farklı bir isim veriniz.",
                 "Bu isimde bir kayıt mevcut.", "Bu isimde bir kayıt mevcut." }, Messages);
             Assert.Equal("Bir,İki", Scalar("select group_concat(SablonAdi) from Sablonlar"));
             main.Close();

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Syncfusion.Pdf;
 
 namespace TestMatik;
 
@@ -14,82 +17,82 @@ public partial class frmSinavEkle : Form
         // Only the single character at index 8 of the tab name is read as the section number, so
         // tab names need at least nine characters and a digit there. A section numbered 10 or
         // above would be read as its first digit.
-        int num = Convert.ToInt16(selectedTab.Name.Substring(8, 1));
+        int BolumNo = Convert.ToInt16(selectedTab.Name.Substring(8, 1));
         // This is null when no matching panel exists, and the loop below would then throw.
-        System.Windows.Forms.FlowLayoutPanel flowLayoutPanel = selectedTab.Controls.Find("flpBolum" + num, searchAllChildren: true).FirstOrDefault() as System.Windows.Forms.FlowLayoutPanel;
-        int num2 = 0;
-        foreach (System.Windows.Forms.Control control in flowLayoutPanel.Controls)
+        FlowLayoutPanel flpBolum = selectedTab.Controls.Find("flpBolum" + BolumNo, true).FirstOrDefault() as FlowLayoutPanel;
+        int SoruCnt = 0;
+        foreach (Control control in flpBolum.Controls)
         {
             // Every control in the panel must be a uctSoru. Any other control makes the cast null
             // and throws here.
             if ((control as uctSoru).Checked)
             {
-                num2++;
+                SoruCnt++;
             }
         }
-        if (num2 == 0)
+        if (SoruCnt == 0)
         {
-            System.Windows.Forms.MessageBox.Show("Lütfen önce soru seçiniz.", "Uyarı");
+            MessageBox.Show("Lütfen önce soru seçiniz.", "Uyarı");
             return;
         }
-        if (System.Windows.Forms.MessageBox.Show("Seçili soruları sınavdan çıkarılacak. Bunu yapmayı gerçekten istiyor musunuz?", "Uyarı", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
+        if (MessageBox.Show("Seçili soruları sınavdan çıkarılacak. Bunu yapmayı gerçekten istiyor musunuz?", "Uyarı", MessageBoxButtons.YesNo) == DialogResult.No)
         {
             return;
         }
         // The checked items are gathered first because removing controls while enumerating the
         // same Controls collection would break the enumeration.
-        List<uctSoru> list = new List<uctSoru>();
-        foreach (System.Windows.Forms.Control control2 in flowLayoutPanel.Controls)
+        List<uctSoru> selectedSorular = new List<uctSoru>();
+        foreach (Control control in flpBolum.Controls)
         {
-            uctSoru uctSoru = control2 as uctSoru;
+            uctSoru uctSoru = control as uctSoru;
             if (uctSoru.Checked)
             {
-                list.Add(uctSoru);
+                selectedSorular.Add(uctSoru);
             }
         }
-        foreach (uctSoru item in list)
+        foreach (uctSoru item in selectedSorular)
         {
             SoruSil(item.Guid);
             // The question is removed from every section by Guid, not only the shown one, so any
             // copies sharing that Guid go too.
             foreach (Bolum bolum in MyFunctions.currentSinav.Bolumler)
             {
-                bolum.Sorular.RemoveAll((Soru o) => o.Guid == item.Guid);
+                bolum.Sorular.RemoveAll(o => o.Guid == item.Guid);
             }
         }
         MyFunctions.currentSinav.Kitapciklar.Clear();
         // Controls[0] of the tab is taken to be the question panel, so the count is read after the
         // removals above.
         lblSoruSayisi.Text = $"Bölüm Soru Sayısı: {tabSinav.SelectedTab.Controls[0].Controls.Count}";
-        lblSoruSayisi.Text += $"  Toplam Soru Sayısı: {MyFunctions.currentSinav.Bolumler.SelectMany((Bolum o) => o.Sorular).Count()}";
+        lblSoruSayisi.Text += $"  Toplam Soru Sayısı: {MyFunctions.currentSinav.Bolumler.SelectMany(o => o.Sorular).Count()}";
     }
 
     private void mnuKitapcikC_Click_1(object sender, EventArgs e)
     {
         // A "C" booklet is created only when none exists, so repeated clicks reopen the same
         // entry.
-        if (MyFunctions.currentSinav.Kitapciklar.Count == 0 || MyFunctions.currentSinav.Kitapciklar.Where((Kitapcik o) => o.Tur == "C").ToList().Count == 0)
+        if (MyFunctions.currentSinav.Kitapciklar.Count == 0 || MyFunctions.currentSinav.Kitapciklar.Where(o => o.Tur == "C").ToList().Count == 0)
         {
             Kitapcik kitapcik = new Kitapcik();
             kitapcik.Tur = "C";
             new MyFunctions().KitapcikOlustur("C");
             MyFunctions.currentSinav.Kitapciklar.Add(kitapcik);
         }
-        new frmKitapcik(MyFunctions.currentSinav.Kitapciklar.Where((Kitapcik o) => o.Tur == "C").FirstOrDefault()).ShowDialog(this);
+        new frmKitapcik(MyFunctions.currentSinav.Kitapciklar.Where(o => o.Tur == "C").FirstOrDefault()).ShowDialog(this);
     }
 
     private void mnuKitapcikD_Click_1(object sender, EventArgs e)
     {
         // A "D" booklet is created only when none exists, so repeated clicks reopen the same
         // entry.
-        if (MyFunctions.currentSinav.Kitapciklar.Count == 0 || MyFunctions.currentSinav.Kitapciklar.Where((Kitapcik o) => o.Tur == "D").ToList().Count == 0)
+        if (MyFunctions.currentSinav.Kitapciklar.Count == 0 || MyFunctions.currentSinav.Kitapciklar.Where(o => o.Tur == "D").ToList().Count == 0)
         {
             Kitapcik kitapcik = new Kitapcik();
             kitapcik.Tur = "D";
             new MyFunctions().KitapcikOlustur("D");
             MyFunctions.currentSinav.Kitapciklar.Add(kitapcik);
         }
-        new frmKitapcik(MyFunctions.currentSinav.Kitapciklar.Where((Kitapcik o) => o.Tur == "D").FirstOrDefault()).ShowDialog(this);
+        new frmKitapcik(MyFunctions.currentSinav.Kitapciklar.Where(o => o.Tur == "D").FirstOrDefault()).ShowDialog(this);
     }
 
     private void tabSinav_SelectedIndexChanged(object sender, EventArgs e)
@@ -100,52 +103,52 @@ public partial class frmSinavEkle : Form
             return;
         }
         lblSoruSayisi.Text = $"Bölüm Soru Sayısı: {tabSinav.SelectedTab.Controls[0].Controls.Count}";
-        lblSoruSayisi.Text += $"  Toplam Soru Sayısı: {MyFunctions.currentSinav.Bolumler.SelectMany((Bolum o) => o.Sorular).Count()}";
+        lblSoruSayisi.Text += $"  Toplam Soru Sayısı: {MyFunctions.currentSinav.Bolumler.SelectMany(o => o.Sorular).Count()}";
     }
 
     private void cmdYazdir_ButtonClick(object sender, EventArgs e)
     {
         if (cmbSablonlar.SelectedIndex == -1)
         {
-            System.Windows.Forms.MessageBox.Show("Lütfen önce bir şablon seçiniz.", "Uyarı");
+            MessageBox.Show("Lütfen önce bir şablon seçiniz.", "Uyarı");
             cmbSablonlar.Focus();
             return;
         }
-        base.Cursor = Cursors.WaitCursor;
+        Cursor = Cursors.WaitCursor;
         COwnerRegistration cOwnerRegistration = new COwnerRegistration();
         string saveKeyCode = Microsoft.VisualBasic.Interaction.GetSetting("TestMatik", "Lisans", "KayitKodu", "");
         string saveLicNo = Microsoft.VisualBasic.Interaction.GetSetting("TestMatik", "Lisans", "LisansNo", "");
         // The license is re-read from the stored settings on every print, before any booklet is
         // rendered.
         lic = cOwnerRegistration.IsKeyOK(saveKeyCode, saveLicNo, MyFunctions.MySeriNo) ? true : false;
-        List<Syncfusion.Pdf.PdfDocument> list = new List<Syncfusion.Pdf.PdfDocument>();
+        List<PdfDocument> pdfDocuments = new List<PdfDocument>();
         tspSinav.Value = 0;
         // The bar is sized for one step per question per booklet. For example, index 2 (A–C) with
         // 40 questions gives 3 × 40 = 120. The answer key is not counted.
-        tspSinav.Maximum = (cmbKitapcik.SelectedIndex + 1) * MyFunctions.currentSinav.Bolumler.SelectMany((Bolum o) => o.Sorular).Count();
+        tspSinav.Maximum = (cmbKitapcik.SelectedIndex + 1) * MyFunctions.currentSinav.Bolumler.SelectMany(o => o.Sorular).Count();
         // Booklet index 0 prints A only and index 3 prints A–D. The answer key is added last, so
         // it follows the booklets in the report.
-        Yazdir(list, "A");
+        Yazdir(pdfDocuments, "A");
         if (cmbKitapcik.SelectedIndex > 0)
         {
-            Yazdir(list, "B");
+            Yazdir(pdfDocuments, "B");
         }
         if (cmbKitapcik.SelectedIndex > 1)
         {
-            Yazdir(list, "C");
+            Yazdir(pdfDocuments, "C");
         }
         if (cmbKitapcik.SelectedIndex > 2)
         {
-            Yazdir(list, "D");
+            Yazdir(pdfDocuments, "D");
         }
-        CevapAnahtariYazdir(list);
-        frmRapor frmRapor = new frmRapor(list);
-        base.Cursor = Cursors.Default;
+        CevapAnahtariYazdir(pdfDocuments);
+        frmRapor frmRapor = new frmRapor(pdfDocuments);
+        Cursor = Cursors.Default;
         tspSinav.Value = 0;
         frmRapor.ShowDialog(this);
         // The report and its documents are released once it is closed.
         frmRapor.Dispose();
-        list.ForEach(o => o.Close(true));
+        pdfDocuments.ForEach(o => o.Close(true));
     }
 
     private void sonDosyalarıGösterToolStripMenuItem_Click(object sender, EventArgs e)
@@ -159,7 +162,7 @@ public partial class frmSinavEkle : Form
         }
         else
         {
-            System.Windows.Forms.MessageBox.Show("Daha önce bu sınavda dosya oluşturulmamış.", "Uyarı");
+            MessageBox.Show("Daha önce bu sınavda dosya oluşturulmamış.", "Uyarı");
         }
     }
 
@@ -178,16 +181,16 @@ public partial class frmSinavEkle : Form
             // Rows come sorted by section number, then question number. Group header images are
             // matched by group name.
             string strSql = "Select BolumSorular.SoruNo,BolumSorular.SoruId,BolumSorular.BolumId,BolumSorular.SoruNoB,BolumSorular.SoruNoC,BolumSorular.SoruNoD,BolumSorular.GrupAdi,Sorular.Etiket,Sorular.Resim,Sorular.Cevap,Gruplar.BaslikResim,Bolumler.BolumNo,Bolumler.BolumAdi,Sinavlar.SinavAdi,Sinavlar.Kitapcik from BolumSorular left join Sorular on BolumSorular.SoruId=Sorular.Id left join Bolumler on BolumSorular.BolumId=Bolumler.Id left join Sinavlar on Bolumler.SinavId=Sinavlar.Id left join Gruplar on BolumSorular.GrupAdi=Gruplar.GrupAdi " + "where Sinavlar.Id=@SinavId order by BolumNo,SoruNo";
-            using System.Data.SQLite.SQLiteConnection selectConnection = new System.Data.SQLite.SQLiteConnection(MyFunctions.ConnString);
-            selectConnection.Open();
-            using System.Data.SQLite.SQLiteDataAdapter sQLiteDataAdapter = new System.Data.SQLite.SQLiteDataAdapter(strSql, selectConnection);
-            sQLiteDataAdapter.SelectCommand.Parameters.AddWithValue("@SinavId", MyFunctions.currentSinav.Id);
-            System.Data.DataTable dataTable = new System.Data.DataTable();
-            sQLiteDataAdapter.Fill(dataTable);
+            using SQLiteConnection conn = new SQLiteConnection(MyFunctions.ConnString);
+            conn.Open();
+            using SQLiteDataAdapter da = new SQLiteDataAdapter(strSql, conn);
+            da.SelectCommand.Parameters.AddWithValue("@SinavId", MyFunctions.currentSinav.Id);
+            DataTable dt = new DataTable();
+            da.Fill(dt);
             // The table name becomes the element name of every row in the written XML.
-            dataTable.TableName = "TestMatikSinav";
-            dataTable.WriteXml(saveFileDialog.FileName, writeHierarchy: true);
-            System.Windows.Forms.MessageBox.Show("Dosya başarıyla kaydedildi.");
+            dt.TableName = "TestMatikSinav";
+            dt.WriteXml(saveFileDialog.FileName, writeHierarchy: true);
+            MessageBox.Show("Dosya başarıyla kaydedildi.");
         }
     }
 
@@ -199,73 +202,73 @@ public partial class frmSinavEkle : Form
     {
         if (cmbSablonlar.SelectedIndex == -1)
         {
-            System.Windows.Forms.MessageBox.Show("Lütfen önce bir şablon seçiniz.", "Uyarı");
+            MessageBox.Show("Lütfen önce bir şablon seçiniz.", "Uyarı");
             cmbSablonlar.Focus();
             return;
         }
-        base.Cursor = Cursors.WaitCursor;
+        Cursor = Cursors.WaitCursor;
         COwnerRegistration cOwnerRegistration = new COwnerRegistration();
         string saveKeyCode = Microsoft.VisualBasic.Interaction.GetSetting("TestMatik", "Lisans", "KayitKodu", "");
         string saveLicNo = Microsoft.VisualBasic.Interaction.GetSetting("TestMatik", "Lisans", "LisansNo", "");
         lic = cOwnerRegistration.IsKeyOK(saveKeyCode, saveLicNo, MyFunctions.MySeriNo) ? true : false;
-        List<Syncfusion.Pdf.PdfDocument> list = new List<Syncfusion.Pdf.PdfDocument>();
+        List<PdfDocument> pdfDocuments = new List<PdfDocument>();
         tspSinav.Value = 0;
-        tspSinav.Maximum = (cmbKitapcik.SelectedIndex + 1) * MyFunctions.currentSinav.Bolumler.SelectMany((Bolum o) => o.Sorular).Count();
-        Yazdir(list, "A");
+        tspSinav.Maximum = (cmbKitapcik.SelectedIndex + 1) * MyFunctions.currentSinav.Bolumler.SelectMany(o => o.Sorular).Count();
+        Yazdir(pdfDocuments, "A");
         if (cmbKitapcik.SelectedIndex > 0)
         {
-            Yazdir(list, "B");
+            Yazdir(pdfDocuments, "B");
         }
         if (cmbKitapcik.SelectedIndex > 1)
         {
-            Yazdir(list, "C");
+            Yazdir(pdfDocuments, "C");
         }
         if (cmbKitapcik.SelectedIndex > 2)
         {
-            Yazdir(list, "D");
+            Yazdir(pdfDocuments, "D");
         }
-        CevapAnahtariYazdir(list);
-        frmRapor frmRapor = new frmRapor(list);
-        base.Cursor = Cursors.Default;
+        CevapAnahtariYazdir(pdfDocuments);
+        frmRapor frmRapor = new frmRapor(pdfDocuments);
+        Cursor = Cursors.Default;
         tspSinav.Value = 0;
         frmRapor.ShowDialog(this);
         // The report and its documents are released once it is closed.
         frmRapor.Dispose();
-        list.ForEach(o => o.Close(true));
+        pdfDocuments.ForEach(o => o.Close(true));
     }
 
     private void cmdOlcekle_Click(object sender, EventArgs e)
     {
         TabPage selectedTab = tabSinav.SelectedTab;
-        int num = Convert.ToInt16(selectedTab.Name.Substring(8, 1));
-        System.Windows.Forms.FlowLayoutPanel flowLayoutPanel = selectedTab.Controls.Find("flpBolum" + num, searchAllChildren: true).FirstOrDefault() as System.Windows.Forms.FlowLayoutPanel;
-        int num2 = 0;
+        int BolumNo = Convert.ToInt16(selectedTab.Name.Substring(8, 1));
+        FlowLayoutPanel flpBolum = selectedTab.Controls.Find("flpBolum" + BolumNo, true).FirstOrDefault() as FlowLayoutPanel;
+        int SoruCnt = 0;
         // This placeholder is replaced by the first checked question. It is only read when exactly
         // one is checked.
         uctSoru IlkSoru = new uctSoru();
-        foreach (System.Windows.Forms.Control control in flowLayoutPanel.Controls)
+        foreach (Control control in flpBolum.Controls)
         {
             uctSoru uctSoru = control as uctSoru;
             if (uctSoru.Checked)
             {
-                if (num2 == 0)
+                if (SoruCnt == 0)
                 {
                     IlkSoru = uctSoru;
                 }
-                num2++;
+                SoruCnt++;
             }
         }
-        if (num2 == 0)
+        if (SoruCnt == 0)
         {
-            System.Windows.Forms.MessageBox.Show("Lütfen ölçeklendirmek istediğiniz soruları seçiniz.", "Uyarı");
+            MessageBox.Show("Lütfen ölçeklendirmek istediğiniz soruları seçiniz.", "Uyarı");
             return;
         }
         frmOlceklendir frmOlceklendir = new frmOlceklendir();
         // A single selection opens with that question's current scales. Several selections start
         // both axes at 100 rather than copying one question's values.
-        if (num2 == 1)
+        if (SoruCnt == 1)
         {
-            Soru soru = MyFunctions.currentSinav.Bolumler.SelectMany((Bolum o) => o.Sorular).Where((Soru o) => o.Guid == IlkSoru.Guid)
+            Soru soru = MyFunctions.currentSinav.Bolumler.SelectMany(o => o.Sorular).Where(o => o.Guid == IlkSoru.Guid)
                 .FirstOrDefault();
             frmOlceklendir.YatayOlcek = soru.YatayOlcek;
             frmOlceklendir.DuseyOlcek = soru.DuseyOlcek;
@@ -277,17 +280,17 @@ public partial class frmSinavEkle : Form
         }
         if (frmOlceklendir.ShowDialog(this) == DialogResult.OK)
         {
-            foreach (System.Windows.Forms.Control control2 in flowLayoutPanel.Controls)
+            foreach (Control control in flpBolum.Controls)
             {
-                uctSoru uctSoru2 = control2 as uctSoru;
-                if (uctSoru2.Checked)
+                uctSoru uctSoru = control as uctSoru;
+                if (uctSoru.Checked)
                 {
                     // Every checked control must have a Soru with the same Guid in the exam.
                     // Otherwise this is null and the assignment throws.
-                    Soru soru2 = MyFunctions.currentSinav.Bolumler.SelectMany((Bolum o) => o.Sorular).Where((Soru o) => o.Guid == uctSoru2.Guid)
+                    Soru soru = MyFunctions.currentSinav.Bolumler.SelectMany(o => o.Sorular).Where(o => o.Guid == uctSoru.Guid)
                         .FirstOrDefault();
-                    soru2.DuseyOlcek = frmOlceklendir.DuseyOlcek;
-                    soru2.YatayOlcek = frmOlceklendir.YatayOlcek;
+                    soru.DuseyOlcek = frmOlceklendir.DuseyOlcek;
+                    soru.YatayOlcek = frmOlceklendir.YatayOlcek;
                 }
             }
         }

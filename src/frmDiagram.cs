@@ -73,8 +73,6 @@ namespace TestMatik
             frmNodeEdit frmNodeEdit = new frmNodeEdit(evtArgs.Node);
             frmNodeEdit.ShowDialog(this);
 
-            Node Dnode = dgrMain.Model.Nodes.FindNodeByName(evtArgs.Node.Name);
-            Dnode = frmNodeEdit.Node;
         }
 
         private void frmDiagram_FormClosing(object sender, FormClosingEventArgs e)

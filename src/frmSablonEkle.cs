@@ -188,7 +188,7 @@ namespace TestMatik
             // minimum of 1, so the divisor is never zero.
             float en_piksel = (float)(txtSinavBaslikEn.Value * (txtEn.Value - txtKbSol.Value - txtKbSag.Value) / txtSutunSayisi.Value);
             // Height is passed through in mm as entered, 5–50.
-            float boy_piksel = (float)(float)txtSinavBaslikBoy.Value;
+            float boy_piksel = (float)txtSinavBaslikBoy.Value;
             
            
 
@@ -469,7 +469,7 @@ namespace TestMatik
         {
             // Same width rule as cmdSinavBaslik_Click, using the section header's column span.
             float en_piksel = (float)(txtBolumBaslikEn.Value * (txtEn.Value - txtKbSol.Value - txtKbSag.Value) / txtSutunSayisi.Value);
-            float boy_piksel = (float)(float)txtBolumBaslikBoy.Value;
+            float boy_piksel = (float)txtBolumBaslikBoy.Value;
 
 
 
@@ -497,7 +497,7 @@ namespace TestMatik
             // The page header spans the whole usable width regardless of column count, for example
             // 210 − 10 − 10 = 190 on A4 portrait.
             float en_piksel = (float)(txtEn.Value - txtKbSol.Value - txtKbSag.Value);
-            float boy_piksel = (float)(float)txtSayfaBaslikBoy.Value;
+            float boy_piksel = (float)txtSayfaBaslikBoy.Value;
 
 
 
@@ -524,7 +524,7 @@ namespace TestMatik
         {
             // Same width rule as cmdSinavBaslik_Click, using the exam footer's column span.
             float en_piksel = (float)(txtSinavAltBilgiEn.Value * (txtEn.Value - txtKbSol.Value - txtKbSag.Value) / txtSutunSayisi.Value);
-            float boy_piksel = (float)(float)txtSinavAltBilgiBoy.Value;
+            float boy_piksel = (float)txtSinavAltBilgiBoy.Value;
 
 
 
@@ -551,7 +551,7 @@ namespace TestMatik
         {
             // Same width rule as cmdSinavBaslik_Click, using the section footer's column span.
             float en_piksel = (float)(txtBolumAltBilgiEn.Value * (txtEn.Value - txtKbSol.Value - txtKbSag.Value) / txtSutunSayisi.Value);
-            float boy_piksel = (float)(float)txtBolumAltBilgiBoy.Value;
+            float boy_piksel = (float)txtBolumAltBilgiBoy.Value;
 
 
 
@@ -578,7 +578,7 @@ namespace TestMatik
         {
             // Same as cmdSayfaBaslik_Click: the page footer spans the full usable width.
             float en_piksel = (float)(txtEn.Value - txtKbSol.Value - txtKbSag.Value);
-            float boy_piksel = (float)(float)txtSayfaAltBilgiBoy.Value;
+            float boy_piksel = (float)txtSayfaAltBilgiBoy.Value;
 
 
 

@@ -77,11 +77,9 @@ namespace TestMatik
                 u.SoruNo = SoruNo;
                 //currentSinav'daki ilgili soruyu da bul ve numarayi ekle
                 Soru sinavSoru = MyFunctions.currentSinav.Bolumler.SelectMany(o => o.Sorular).Where(o => o.Guid == u.Guid).FirstOrDefault();
-                {
-                    // This relies on every panel question having a Soru with the same Guid in
-                    // currentSinav.Bolumler, so the model and the screen carry the same number.
-                    sinavSoru.SoruNo = SoruNo;
-                }
+                // This relies on every panel question having a Soru with the same Guid in
+                // currentSinav.Bolumler, so the model and the screen carry the same number.
+                sinavSoru.SoruNo = SoruNo;
                 SoruNo += 1;
             }
 
@@ -137,8 +135,7 @@ namespace TestMatik
             {
                 Kitapcik newKitapcik = new Kitapcik();
                 newKitapcik.Tur = "B";
-                MyFunctions MyFunctions = new MyFunctions();
-                MyFunctions.KitapcikOlustur("B");
+                new MyFunctions().KitapcikOlustur("B");
                 MyFunctions.currentSinav.Kitapciklar.Add(newKitapcik);
             }
 
@@ -256,8 +253,7 @@ namespace TestMatik
                     // once.
                     foreach (Bolum bolum in MyFunctions.currentSinav.Bolumler)
                     {
-                        MyFunctions MyFunctions = new MyFunctions();
-                        MyFunctions.KitapcikOlustur("B");
+                        new MyFunctions().KitapcikOlustur("B");
                     }
                     MyFunctions.currentSinav.Kitapciklar.Add(newKitapcik);
                 }
@@ -273,8 +269,7 @@ namespace TestMatik
                     newKitapcik.Tur = "C";
                     foreach (Bolum bolum in MyFunctions.currentSinav.Bolumler)
                     {
-                        MyFunctions MyFunctions = new MyFunctions();
-                        MyFunctions.KitapcikOlustur("C");
+                        new MyFunctions().KitapcikOlustur("C");
                     }
                     MyFunctions.currentSinav.Kitapciklar.Add(newKitapcik);
                 }
@@ -289,8 +284,7 @@ namespace TestMatik
                     newKitapcik.Tur = "D";
                     foreach (Bolum bolum in MyFunctions.currentSinav.Bolumler)
                     {
-                        MyFunctions MyFunctions = new MyFunctions();
-                        MyFunctions.KitapcikOlustur("D");
+                        new MyFunctions().KitapcikOlustur("D");
                     }
                     MyFunctions.currentSinav.Kitapciklar.Add(newKitapcik);
                 }

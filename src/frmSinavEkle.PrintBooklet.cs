@@ -663,11 +663,7 @@ namespace TestMatik
                 for (int i = 1; i < MyFunctions.currentSablon.SutunSayisi; i++)
                 {
                     float xCoordinate = (i * MyPageSize.Width) / MyFunctions.currentSablon.SutunSayisi;
-                    float firstPointX = xCoordinate;
-                    float firstPointY = 0;
-                    float lastPointX = xCoordinate;
-                    float lastPointY = MyPageSize.Height;
-                    MyPage.Graphics.DrawLine(new PdfPen(Color.Black, 0.5f), new PointF(firstPointX, firstPointY), new PointF(lastPointX, lastPointY));
+                    MyPage.Graphics.DrawLine(new PdfPen(Color.Black, 0.5f), new PointF(xCoordinate, 0), new PointF(xCoordinate, MyPageSize.Height));
                 }
             }
         }

@@ -73,7 +73,7 @@ namespace TestMatik
                 float Genislik = MyBaslik.Genislik * PageSize.Width / MyFunctions.currentSablon.SutunSayisi;
                 // The stored height is in millimetres. 20 mm becomes about 56.7 pt, since 1 mm is
                 // 72/25.4 pt.
-                float Yukseklik = Birim.ConvertUnits((float)MyBaslik.Yukseklk, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
+                float Yukseklik = Birim.ConvertUnits(MyBaslik.Yukseklk, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
                 // Only the page header and footer update the stored heights; other kinds leave
                 // them unchanged.
                 if (MyBaslik.BaslikTuru == "SayfaBaslik") SayfaBaslikYukseklik = Yukseklik;
@@ -259,7 +259,7 @@ namespace TestMatik
                 // from millimetres to points. For example, a 10 mm gap is about 28.35 pt, a 14.17
                 // pt shift. Column 2 of a 595 pt page with two columns then starts at 297.5 +
                 // 14.17 = 311.67.
-                if (Sutun > 1) SonX = SonX + (Birim.ConvertUnits((float)MyFunctions.currentSablon.SutunMesafe, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point) / 2);
+                if (Sutun > 1) SonX = SonX + (Birim.ConvertUnits(MyFunctions.currentSablon.SutunMesafe, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point) / 2);
                 // A new column starts its search at the top. Any page header there was recorded in
                 // PrintedAreas, so the scan steps past it.
                 SonY = 0;
@@ -387,8 +387,7 @@ namespace TestMatik
             {
                 Kitapcik K = new Kitapcik();
                 K.Tur = "B";
-                MyFunctions M = new MyFunctions();
-                M.KitapcikOlustur("B");
+                new MyFunctions().KitapcikOlustur("B");
                 MyFunctions.currentSinav.Kitapciklar.Add(K);
             }
             frmKitapcik MyForm = new frmKitapcik(MyFunctions.currentSinav.Kitapciklar.Where(o => o.Tur == "B").FirstOrDefault());

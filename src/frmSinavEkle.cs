@@ -157,16 +157,14 @@ namespace TestMatik
             // The shared lists are cleared first so repeated calls do not pile up duplicates.
             MyFunctions.Etiketler.Clear();
             var Etiketler = from DataRow dRow in dtTable.Rows select dRow[0].ToString();
-            var result1 = Etiketler.ToArray();
-            MyFunctions.Etiketler.AddRange(result1);
+            MyFunctions.Etiketler.AddRange(Etiketler.ToArray());
 
             myAdapter = new SQLiteDataAdapter("Select distinct Sinif from Sinavlar where length(Sinif)>0 order by Sinif", myConn);
             dtTable = new DataTable();
             myAdapter.Fill(dtTable);
             MyFunctions.Siniflar.Clear();
             Etiketler = from DataRow dRow in dtTable.Rows select dRow[0].ToString();
-            result1 = Etiketler.ToArray();
-            MyFunctions.Siniflar.AddRange(result1);
+            MyFunctions.Siniflar.AddRange(Etiketler.ToArray());
         }
 
         /// <summary>
@@ -225,12 +223,12 @@ namespace TestMatik
             SonY = 0;
             // The true argument embeds the font as Unicode, which the Turkish letters in the
             // headings need.
-            PdfFont boldFont = (PdfFont)new PdfTrueTypeFont(new System.Drawing.Font("Arial", 12, System.Drawing.FontStyle.Bold), true);
+            PdfFont boldFont = new PdfTrueTypeFont(new System.Drawing.Font("Arial", 12, System.Drawing.FontStyle.Bold), true);
             var stringSize = boldFont.MeasureString("CEVAP ANAHTARI");
             var sonuc = new System.Drawing.PointF((rect.Width - stringSize.Width) / 2, SonY);
             MyPage.Graphics.DrawString("CEVAP ANAHTARI", boldFont, PdfBrushes.Black, sonuc);
             SonY += stringSize.Height;
-            PdfFont normalFont = (PdfFont)new PdfTrueTypeFont(new System.Drawing.Font("Arial", 11, System.Drawing.FontStyle.Bold), true);
+            PdfFont normalFont = new PdfTrueTypeFont(new System.Drawing.Font("Arial", 11, System.Drawing.FontStyle.Bold), true);
             stringSize = normalFont.MeasureString("A KİTAPÇIĞI");
             sonuc = new System.Drawing.PointF((rect.Width - stringSize.Width) / 2, SonY);
             MyPage.Graphics.DrawString("A KİTAPÇIĞI", normalFont, PdfBrushes.Black, sonuc);
@@ -247,7 +245,7 @@ namespace TestMatik
                 // client width, BolumNo 1, 2 and 3 start at 0, about 171.7 and about 343.3 pt.
                 // BolumNo is expected to run from 1 up to the section count.
                 SonX = (item.BolumNo - 1) * rect.Width / MyFunctions.currentSinav.Bolumler.Count();
-                PdfFont underlineFont = (PdfFont)new PdfTrueTypeFont(new System.Drawing.Font("Arial", 10, System.Drawing.FontStyle.Underline), true);
+                PdfFont underlineFont = new PdfTrueTypeFont(new System.Drawing.Font("Arial", 10, System.Drawing.FontStyle.Underline), true);
                 var size = underlineFont.MeasureString(item.BolumAdi);
                 System.Drawing.PointF point = new System.Drawing.PointF(SonX, SonY);
                 MyPage.Graphics.DrawString(item.BolumAdi, underlineFont, PdfBrushes.Black, point);
@@ -295,7 +293,7 @@ namespace TestMatik
                     MyPage = ilkSayfa;
                     SonY = firstY;
                     SonX = (item.BolumNo - 1) * rect.Width / MyFunctions.currentSinav.Bolumler.Count();
-                    PdfFont underlineFont = (PdfFont)new PdfTrueTypeFont(new System.Drawing.Font("Arial", 10, System.Drawing.FontStyle.Underline), true);
+                    PdfFont underlineFont = new PdfTrueTypeFont(new System.Drawing.Font("Arial", 10, System.Drawing.FontStyle.Underline), true);
                     var size = underlineFont.MeasureString(item.BolumAdi);
                     System.Drawing.PointF point = new System.Drawing.PointF(SonX, SonY);
                     MyPage.Graphics.DrawString(item.BolumAdi, underlineFont, PdfBrushes.Black, point);

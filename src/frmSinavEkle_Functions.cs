@@ -261,8 +261,6 @@ namespace TestMatik
                 MyFunctions.currentSinav.Gruplar = new List<Grup>();
                 foreach (DataRow GrupRow in dt3.Rows)
                 {
-                    MyFunctions myGruplar = new MyFunctions();
-                    myGruplar.RandomColor();
                     System.Drawing.ImageConverter converter = new System.Drawing.ImageConverter();
                     System.Drawing.Image MyImage = null;
                     try

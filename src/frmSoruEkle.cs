@@ -111,8 +111,7 @@ namespace TestMatik
                         cmbSayfa.SelectedIndex = uct.Sayfa;
                     }
                     uct.Aktif = true;
-                    char delimiter = Convert.ToChar("|");
-                    string[] katlar = uct.Koordinatlar.Split(delimiter);
+                    string[] katlar = uct.Koordinatlar.Split('|');
                     // Koordinatlar is "X|Y|W|H" in page-image pixels, for example
                     // "120|340|400|200". Convert.ToInt16 throws OverflowException for any value
                     // above 32767.
@@ -285,8 +284,7 @@ namespace TestMatik
                     // Only items belonging to the page currently shown are painted.
                     if (uct.Sayfa == cmbSayfa.SelectedIndex)
                     {
-                        char delimiter = Convert.ToChar("|");
-                        string[] katlar = uct.Koordinatlar.Split(delimiter);
+                        string[] katlar = uct.Koordinatlar.Split('|');
                         Rectangle r1 = new Rectangle();
                         r1.X = Convert.ToInt16(katlar[0]);
                         r1.Y = Convert.ToInt16(katlar[1]);

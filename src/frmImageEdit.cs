@@ -123,7 +123,7 @@ namespace TestMatik
             // Contrast maps the slider range -100..100 to a scale of 0..2, where 0 on the slider
             // gives 1 and leaves colours unchanged. For example, 50 gives 1.5.
             float C = ((tbKarsitlik.Value + 100) / 100.0f);
-            float rgb = 1;
+            float gamma = 1;
             // The diagonal scales R, G and B by C. The last row adds brightness (slider / 100, so
             // -1..1) to each channel, and alpha is left as is.
             float[][] colorMatrixElements = {
@@ -139,7 +139,7 @@ namespace TestMatik
                                          ColorMatrixFlag.Default,
                                          ColorAdjustType.Bitmap);
             // A gamma of 1 leaves the tones unchanged.
-            imgAttributes.SetGamma(rgb, ColorAdjustType.Bitmap);
+            imgAttributes.SetGamma(gamma, ColorAdjustType.Bitmap);
 
             // Under Mono a channel that the matrix takes below 0 wraps round to a light value
             // instead of stopping at 0, so a darkened image is worked out pixel by pixel, as the
@@ -445,8 +445,8 @@ namespace TestMatik
             if (MyFc.Visible)
             {
                 MyFc.Visible = false;
-                int orgX = MyFc.Top;
-                int orgY = MyFc.Left;
+                int orgY = MyFc.Top;
+                int orgX = MyFc.Left;
                 int orgW = MyFc.Width;
                 int orgH = MyFc.Height;
                 if (picSoru.Controls.Contains(MyFc))
@@ -454,9 +454,7 @@ namespace TestMatik
                     picSoru.Controls.Remove(MyFc);
                 }
 
-                // orgY holds Left and orgX holds Top, so the rectangle is placed at (Left, Top) in
-                // picSoru coordinates.
-                Rectangle rect = new Rectangle(orgY, orgX, orgW, orgH);
+                Rectangle rect = new Rectangle(orgX, orgY, orgW, orgH);
                 // The white fill goes into OrgBitmap, so later slider changes, which all start
                 // from OrgBitmap, keep the erased area. The preview is then made again from it
                 // with the sliders' brightness and contrast.

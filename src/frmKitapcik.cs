@@ -102,12 +102,12 @@ namespace TestMatik
         {
             uctSoru MyControl = (uctSoru)e.Data.GetData(typeof(uctSoru));
 
-            var MyTab = (FlowLayoutPanel)MyControl.Parent;
+            var MyOldPanel = (FlowLayoutPanel)MyControl.Parent;
 
             FlowLayoutPanel MyPanel = (FlowLayoutPanel)sender;
 
             // Reorders only when the question is dropped back into its own section's panel.
-            if (MyTab == MyPanel)
+            if (MyOldPanel == MyPanel)
             {
                 Point MyPoint = MyPanel.PointToClient(new Point(e.X, e.Y));
                 Control smControl = MyPanel.GetChildAtPoint(MyPoint);

@@ -186,9 +186,9 @@ namespace TestMatik
             // and multiplied by the header's column span. On A4 portrait with 10 mm margins, 2
             // columns and span 1, this is 1 × (210 − 10 − 10) / 2 = 95. txtSutunSayisi has a
             // minimum of 1, so the divisor is never zero.
-            float en_piksel = (float)(txtSinavBaslikEn.Value * (txtEn.Value - txtKbSol.Value - txtKbSag.Value) / txtSutunSayisi.Value);
+            float en_mm = (float)(txtSinavBaslikEn.Value * (txtEn.Value - txtKbSol.Value - txtKbSag.Value) / txtSutunSayisi.Value);
             // Height is passed through in mm as entered, 5–50.
-            float boy_piksel = (float)txtSinavBaslikBoy.Value;
+            float boy_mm = (float)txtSinavBaslikBoy.Value;
             
            
 
@@ -203,7 +203,7 @@ namespace TestMatik
             }
 
 
-            frmDiagram frm = new frmDiagram("SinavBaslik", en_piksel, boy_piksel,stream);
+            frmDiagram frm = new frmDiagram("SinavBaslik", en_mm, boy_mm,stream);
             if (DialogResult.OK == frm.ShowDialog(this))
             {
                 var str = frm.Data;
@@ -468,8 +468,8 @@ namespace TestMatik
         private void cmdBolumBaslik_Click(object sender, EventArgs e)
         {
             // Same width rule as cmdSinavBaslik_Click, using the section header's column span.
-            float en_piksel = (float)(txtBolumBaslikEn.Value * (txtEn.Value - txtKbSol.Value - txtKbSag.Value) / txtSutunSayisi.Value);
-            float boy_piksel = (float)txtBolumBaslikBoy.Value;
+            float en_mm = (float)(txtBolumBaslikEn.Value * (txtEn.Value - txtKbSol.Value - txtKbSag.Value) / txtSutunSayisi.Value);
+            float boy_mm = (float)txtBolumBaslikBoy.Value;
 
 
 
@@ -482,7 +482,7 @@ namespace TestMatik
             }
 
 
-            frmDiagram frm = new frmDiagram("BolumBaslik", en_piksel, boy_piksel, stream);
+            frmDiagram frm = new frmDiagram("BolumBaslik", en_mm, boy_mm, stream);
             if (DialogResult.OK == frm.ShowDialog(this))
             {
                 var str = frm.Data;
@@ -496,8 +496,8 @@ namespace TestMatik
         {
             // The page header spans the whole usable width regardless of column count, for example
             // 210 − 10 − 10 = 190 on A4 portrait.
-            float en_piksel = (float)(txtEn.Value - txtKbSol.Value - txtKbSag.Value);
-            float boy_piksel = (float)txtSayfaBaslikBoy.Value;
+            float en_mm = (float)(txtEn.Value - txtKbSol.Value - txtKbSag.Value);
+            float boy_mm = (float)txtSayfaBaslikBoy.Value;
 
 
 
@@ -510,7 +510,7 @@ namespace TestMatik
             }
 
 
-            frmDiagram frm = new frmDiagram("SayfaBaslik", en_piksel, boy_piksel, stream);
+            frmDiagram frm = new frmDiagram("SayfaBaslik", en_mm, boy_mm, stream);
             if (DialogResult.OK == frm.ShowDialog(this))
             {
                 var str = frm.Data;
@@ -523,8 +523,8 @@ namespace TestMatik
         private void cmdSinavAltBilgi_Click(object sender, EventArgs e)
         {
             // Same width rule as cmdSinavBaslik_Click, using the exam footer's column span.
-            float en_piksel = (float)(txtSinavAltBilgiEn.Value * (txtEn.Value - txtKbSol.Value - txtKbSag.Value) / txtSutunSayisi.Value);
-            float boy_piksel = (float)txtSinavAltBilgiBoy.Value;
+            float en_mm = (float)(txtSinavAltBilgiEn.Value * (txtEn.Value - txtKbSol.Value - txtKbSag.Value) / txtSutunSayisi.Value);
+            float boy_mm = (float)txtSinavAltBilgiBoy.Value;
 
 
 
@@ -537,7 +537,7 @@ namespace TestMatik
             }
 
 
-            frmDiagram frm = new frmDiagram("SinavAltBilgi", en_piksel, boy_piksel, stream);
+            frmDiagram frm = new frmDiagram("SinavAltBilgi", en_mm, boy_mm, stream);
             if (DialogResult.OK == frm.ShowDialog(this))
             {
                 var str = frm.Data;
@@ -550,8 +550,8 @@ namespace TestMatik
         private void cmdBolumAltBilgi_Click(object sender, EventArgs e)
         {
             // Same width rule as cmdSinavBaslik_Click, using the section footer's column span.
-            float en_piksel = (float)(txtBolumAltBilgiEn.Value * (txtEn.Value - txtKbSol.Value - txtKbSag.Value) / txtSutunSayisi.Value);
-            float boy_piksel = (float)txtBolumAltBilgiBoy.Value;
+            float en_mm = (float)(txtBolumAltBilgiEn.Value * (txtEn.Value - txtKbSol.Value - txtKbSag.Value) / txtSutunSayisi.Value);
+            float boy_mm = (float)txtBolumAltBilgiBoy.Value;
 
 
 
@@ -564,7 +564,7 @@ namespace TestMatik
             }
 
 
-            frmDiagram frm = new frmDiagram("BolumAltBilgi", en_piksel, boy_piksel, stream);
+            frmDiagram frm = new frmDiagram("BolumAltBilgi", en_mm, boy_mm, stream);
             if (DialogResult.OK == frm.ShowDialog(this))
             {
                 var str = frm.Data;
@@ -577,8 +577,8 @@ namespace TestMatik
         private void cmdSayfaAltBilgi_Click(object sender, EventArgs e)
         {
             // Same as cmdSayfaBaslik_Click: the page footer spans the full usable width.
-            float en_piksel = (float)(txtEn.Value - txtKbSol.Value - txtKbSag.Value);
-            float boy_piksel = (float)txtSayfaAltBilgiBoy.Value;
+            float en_mm = (float)(txtEn.Value - txtKbSol.Value - txtKbSag.Value);
+            float boy_mm = (float)txtSayfaAltBilgiBoy.Value;
 
 
 
@@ -591,7 +591,7 @@ namespace TestMatik
             }
 
 
-            frmDiagram frm = new frmDiagram("SayfaAltBilgi", en_piksel, boy_piksel, stream);
+            frmDiagram frm = new frmDiagram("SayfaAltBilgi", en_mm, boy_mm, stream);
             if (DialogResult.OK == frm.ShowDialog(this))
             {
                 var str = frm.Data;

@@ -184,7 +184,7 @@ namespace TestMatik
 
             using SQLiteConnection conn = new SQLiteConnection(MyFunctions.ConnString);
             conn.Open();
-            String SqlDelete = "";
+            String SqlKomutu = "";
             String GrupIds = "";
             foreach (Grup gr in MyFunctions.currentSinav.Gruplar)
             {
@@ -193,7 +193,7 @@ namespace TestMatik
                 GrupIds += string.Format("{0}{1}", GrupIds.Length > 0 ? "," : "", gr.Id);
             }
             if (GrupIds.Length > 0)
-                SqlDelete = string.Format("Delete from Gruplar where SinavId={0} and Id not in({1});", MyFunctions.currentSinav.Id, GrupIds);
+                SqlKomutu = string.Format("Delete from Gruplar where SinavId={0} and Id not in({1});", MyFunctions.currentSinav.Id, GrupIds);
             foreach (Grup gr in MyFunctions.currentSinav.Gruplar)
             {
                 // Whether a group is new is decided by looking its Id up in the database, not by
@@ -203,14 +203,14 @@ namespace TestMatik
                     // Group parameters are suffixed with the group's list index, e.g. @BaslikText2
                     // for the third group. Insert and update use the same suffix, so the values
                     // bound below match either form.
-                    SqlDelete += "Update Gruplar set BaslikText=@BaslikText" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString() + ",BaslikResim=@BaslikResim" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString() + ", " + string.Format("Genis=@Genis{0} where Id={1};", MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString(), gr.Id);
+                    SqlKomutu += "Update Gruplar set BaslikText=@BaslikText" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString() + ",BaslikResim=@BaslikResim" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString() + ", " + string.Format("Genis=@Genis{0} where Id={1};", MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString(), gr.Id);
                 }
                 else
                 {
-                    SqlDelete += "Insert into Gruplar(GrupAdi,BaslikText,BaslikResim,SinavId,Genis) values(@GrupAdi" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString() + ",@BaslikText" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString() + ",@BaslikResim" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString() + "," + MyFunctions.currentSinav.Id + ",@Genis" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString() + ");";
+                    SqlKomutu += "Insert into Gruplar(GrupAdi,BaslikText,BaslikResim,SinavId,Genis) values(@GrupAdi" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString() + ",@BaslikText" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString() + ",@BaslikResim" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString() + "," + MyFunctions.currentSinav.Id + ",@Genis" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString() + ");";
                 }
             }
-            SQLiteCommand cmdGrup = new SQLiteCommand(SqlDelete, conn);
+            SQLiteCommand cmdGrup = new SQLiteCommand(SqlKomutu, conn);
             foreach (Grup gr in MyFunctions.currentSinav.Gruplar)
             {
                 cmdGrup.Parameters.AddWithValue("@GrupAdi" + MyFunctions.currentSinav.Gruplar.IndexOf(gr).ToString(), gr.GrupAdi.ToString());
@@ -229,82 +229,82 @@ namespace TestMatik
             foreach (Bolum bl in MyFunctions.currentSinav.Bolumler)
             {
                 SqlBolumIds += string.Format("{0}{1}", SqlBolumIds.Length > 0 ? "," : "", bl.Id);
-                foreach (Soru dr in bl.Sorular)
+                foreach (Soru soru in bl.Sorular)
                 {
-                    SqlSoruIds += string.Format("{0}{1}", SqlSoruIds.Length > 0 ? "," : "", dr.BolumSoruId);
+                    SqlSoruIds += string.Format("{0}{1}", SqlSoruIds.Length > 0 ? "," : "", soru.BolumSoruId);
                 }
             }
             // Deletes run before the inserts and updates in the same batch. Ids of 0 from unsaved
             // items may appear in these lists without matching any row.
-            SqlDelete = string.Format("Delete from Bolumler where SinavId={0} and ", MyFunctions.currentSinav.Id) + "Id not in (" + SqlBolumIds + ");";
+            SqlKomutu = string.Format("Delete from Bolumler where SinavId={0} and ", MyFunctions.currentSinav.Id) + "Id not in (" + SqlBolumIds + ");";
             // Limited to link rows whose section belongs to this exam.
-            SqlDelete += "Delete from BolumSorular where " + string.Format("BolumId in (Select Id from Bolumler where SinavId={0})", MyFunctions.currentSinav.Id) + " and Id not in (" + SqlSoruIds + ");";
+            SqlKomutu += "Delete from BolumSorular where " + string.Format("BolumId in (Select Id from Bolumler where SinavId={0})", MyFunctions.currentSinav.Id) + " and Id not in (" + SqlSoruIds + ");";
             // Kitapcik is stored as the combo index plus one, so the first entry is 1 and no
             // selection gives 0.
-            SqlDelete += "Update Sinavlar set SinavAdi=@SinavAdi, Kitapcik=" + (cmbKitapcik.SelectedIndex + 1).ToString() + ",Sinif=@Sinif where Id=" + MyFunctions.currentSinav.Id.ToString() + ";";
+            SqlKomutu += "Update Sinavlar set SinavAdi=@SinavAdi, Kitapcik=" + (cmbKitapcik.SelectedIndex + 1).ToString() + ",Sinif=@Sinif where Id=" + MyFunctions.currentSinav.Id.ToString() + ";";
             foreach (Bolum bl in MyFunctions.currentSinav.Bolumler)
             {
                 if (bl.Id == 0)
                 {
                     // Section parameters are keyed by BolumNo, so BolumNo must be unique within
                     // the exam.
-                    SqlDelete += "Insert into Bolumler(BolumNo,BolumAdi,SinavId) values(" + bl.BolumNo.ToString() + ",@BolumAdi" + bl.BolumNo.ToString() + "," + MyFunctions.currentSinav.Id + "); ";
+                    SqlKomutu += "Insert into Bolumler(BolumNo,BolumAdi,SinavId) values(" + bl.BolumNo.ToString() + ",@BolumAdi" + bl.BolumNo.ToString() + "," + MyFunctions.currentSinav.Id + "); ";
                 }
                 else
                 {
-                    SqlDelete += "Update Bolumler set BolumAdi=@BolumAdi" + bl.BolumNo.ToString() + string.Format(" where Id={0};", bl.Id);
+                    SqlKomutu += "Update Bolumler set BolumAdi=@BolumAdi" + bl.BolumNo.ToString() + string.Format(" where Id={0};", bl.Id);
                 }
-                foreach (Soru dr in bl.Sorular)
+                foreach (Soru soru in bl.Sorular)
                 {
                     // The answer, label and wide flag are read back from the screen first. This
                     // assumes tab i shows Bolumler[i] and that its panel holds that section's
                     // uctSoru controls ordered by SoruNo, with SoruNo 1 at index 0.
-                    dr.Cevap = ((tabSinav.TabPages[MyFunctions.currentSinav.Bolumler.IndexOf(bl)].Controls[0].Controls[dr.SoruNo - 1]) as uctSoru).Cevap;
-                    dr.Etiket = ((tabSinav.TabPages[MyFunctions.currentSinav.Bolumler.IndexOf(bl)].Controls[0].Controls[dr.SoruNo - 1]) as uctSoru).Etiket;
-                    dr.GenisSoru = ((tabSinav.TabPages[MyFunctions.currentSinav.Bolumler.IndexOf(bl)].Controls[0].Controls[dr.SoruNo - 1]) as uctSoru).GenisSoru;
-                    if (dr.SoruId == 0)
+                    soru.Cevap = ((tabSinav.TabPages[MyFunctions.currentSinav.Bolumler.IndexOf(bl)].Controls[0].Controls[soru.SoruNo - 1]) as uctSoru).Cevap;
+                    soru.Etiket = ((tabSinav.TabPages[MyFunctions.currentSinav.Bolumler.IndexOf(bl)].Controls[0].Controls[soru.SoruNo - 1]) as uctSoru).Etiket;
+                    soru.GenisSoru = ((tabSinav.TabPages[MyFunctions.currentSinav.Bolumler.IndexOf(bl)].Controls[0].Controls[soru.SoruNo - 1]) as uctSoru).GenisSoru;
+                    if (soru.SoruId == 0)
                     {
                         // Question parameters are keyed BolumNo_SoruNo, e.g. @Etiket2_5 for
                         // question 5 of section 2, so SoruNo must be unique within a section.
-                        SqlDelete += "insert into Sorular(Etiket,Resim,Cevap,GenisSoru,DuseyOlcek,YatayOlcek) values(@Etiket" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString() + ",@Resim" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString() + ",@Cevap" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString() + "," + "@GenisSoru" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString() + "," + dr.DuseyOlcek.ToString() + "," + dr.YatayOlcek.ToString() + "); ";
+                        SqlKomutu += "insert into Sorular(Etiket,Resim,Cevap,GenisSoru,DuseyOlcek,YatayOlcek) values(@Etiket" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString() + ",@Resim" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString() + ",@Cevap" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString() + "," + "@GenisSoru" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString() + "," + soru.DuseyOlcek.ToString() + "," + soru.YatayOlcek.ToString() + "); ";
                         // max(Id) picks up the row inserted just above, which holds only because
                         // the two statements sit next to each other in the same batch. For a new
                         // section, max(Id) of Bolumler is that section's insert, emitted earlier
                         // in this loop.
-                        SqlDelete += "Insert into BolumSorular(SoruId,SoruNo,BolumId,SoruNoB,SoruNoC,SoruNoD,GrupAdi) values((Select max(Id) from Sorular)," + dr.SoruNo.ToString() + "," + (bl.Id == 0 ? "(Select max(Id) from Bolumler)" : bl.Id.ToString()) + "," + dr.SoruNoB.ToString() + "," + dr.SoruNoC.ToString() + "," + dr.SoruNoD.ToString() + ",@GrupAdi" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString() + "); ";
+                        SqlKomutu += "Insert into BolumSorular(SoruId,SoruNo,BolumId,SoruNoB,SoruNoC,SoruNoD,GrupAdi) values((Select max(Id) from Sorular)," + soru.SoruNo.ToString() + "," + (bl.Id == 0 ? "(Select max(Id) from Bolumler)" : bl.Id.ToString()) + "," + soru.SoruNoB.ToString() + "," + soru.SoruNoC.ToString() + "," + soru.SoruNoD.ToString() + ",@GrupAdi" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString() + "); ";
                     }
                     else
                     {
-                        SqlDelete += "Update Sorular set Etiket=@Etiket" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString() + ",Resim=@Resim" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString() + ",Cevap=@Cevap" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString() + "," + string.Format("DuseyOlcek={0},", dr.DuseyOlcek) + string.Format("YatayOlcek={0},", dr.YatayOlcek) + "GenisSoru=@GenisSoru" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString() + string.Format(" where Id={0};", dr.SoruId);
-                        if (dr.BolumSoruId == 0)
+                        SqlKomutu += "Update Sorular set Etiket=@Etiket" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString() + ",Resim=@Resim" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString() + ",Cevap=@Cevap" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString() + "," + string.Format("DuseyOlcek={0},", soru.DuseyOlcek) + string.Format("YatayOlcek={0},", soru.YatayOlcek) + "GenisSoru=@GenisSoru" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString() + string.Format(" where Id={0};", soru.SoruId);
+                        if (soru.BolumSoruId == 0)
                         {
-                            SqlDelete += string.Format("Insert into BolumSorular(SoruId,SoruNo,BolumId,SoruNoB,SoruNoC,SoruNoD,GrupAdi) ") + string.Format("values({0},{1},", dr.SoruId, dr.SoruNo.ToString()) + (bl.Id == 0 ? "(Select max(Id) from Bolumler)" : bl.Id.ToString()) + "," + dr.SoruNoB.ToString() + "," + dr.SoruNoC.ToString() + "," + dr.SoruNoD.ToString() + ",@GrupAdi" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString() + "); ";
+                            SqlKomutu += string.Format("Insert into BolumSorular(SoruId,SoruNo,BolumId,SoruNoB,SoruNoC,SoruNoD,GrupAdi) ") + string.Format("values({0},{1},", soru.SoruId, soru.SoruNo.ToString()) + (bl.Id == 0 ? "(Select max(Id) from Bolumler)" : bl.Id.ToString()) + "," + soru.SoruNoB.ToString() + "," + soru.SoruNoC.ToString() + "," + soru.SoruNoD.ToString() + ",@GrupAdi" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString() + "); ";
                         }
                         else
                         {
-                            SqlDelete += "Update BolumSorular set SoruNo=" + dr.SoruNo.ToString() + ",SoruNoB=" + dr.SoruNoB.ToString() + ",SoruNoC=" + dr.SoruNoC.ToString() + ",SoruNoD=" + dr.SoruNoD.ToString() + ",GrupAdi=@GrupAdi" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString() + " " + string.Format("where Id={0};", dr.BolumSoruId);
+                            SqlKomutu += "Update BolumSorular set SoruNo=" + soru.SoruNo.ToString() + ",SoruNoB=" + soru.SoruNoB.ToString() + ",SoruNoC=" + soru.SoruNoC.ToString() + ",SoruNoD=" + soru.SoruNoD.ToString() + ",GrupAdi=@GrupAdi" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString() + " " + string.Format("where Id={0};", soru.BolumSoruId);
                         }
                     }
                 }
             }
-            SQLiteCommand cmd = new SQLiteCommand(SqlDelete, conn);
+            SQLiteCommand cmd = new SQLiteCommand(SqlKomutu, conn);
             cmd.Parameters.AddWithValue("@SinavAdi", cmbSinav.Text);
             cmd.Parameters.AddWithValue("@Sinif", txtSinif.Text);
             foreach (Bolum bl in MyFunctions.currentSinav.Bolumler)
             {
                 cmd.Parameters.AddWithValue("@BolumAdi" + bl.BolumNo.ToString(), bl.BolumAdi);
-                foreach (Soru dr in bl.Sorular)
+                foreach (Soru soru in bl.Sorular)
                 {
-                    cmd.Parameters.AddWithValue("@Etiket" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString(), dr.Etiket);
-                    cmd.Parameters.AddWithValue("@GenisSoru" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString(), dr.GenisSoru);
+                    cmd.Parameters.AddWithValue("@Etiket" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString(), soru.Etiket);
+                    cmd.Parameters.AddWithValue("@GenisSoru" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString(), soru.GenisSoru);
                     // A missing answer is stored as an empty string.
-                    cmd.Parameters.AddWithValue("@Cevap" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString(), dr.Cevap ?? "");
+                    cmd.Parameters.AddWithValue("@Cevap" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString(), soru.Cevap ?? "");
                     ImageConverter converter = new ImageConverter();
-                    byte[] SoruData = (byte[])converter.ConvertTo(dr.Resim, typeof(byte[]));
-                    cmd.Parameters.AddWithValue("@Resim" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString(), SoruData);
+                    byte[] SoruData = (byte[])converter.ConvertTo(soru.Resim, typeof(byte[]));
+                    cmd.Parameters.AddWithValue("@Resim" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString(), SoruData);
                     // Names here must match the ones built above exactly, or the batch fails on an
                     // unbound parameter.
-                    cmd.Parameters.AddWithValue("@GrupAdi" + bl.BolumNo.ToString() + "_" + dr.SoruNo.ToString(), dr.GrupAdi.ToString());
+                    cmd.Parameters.AddWithValue("@GrupAdi" + bl.BolumNo.ToString() + "_" + soru.SoruNo.ToString(), soru.GrupAdi.ToString());
                 }
             }
             cmd.ExecuteNonQuery();

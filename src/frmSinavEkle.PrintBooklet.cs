@@ -63,9 +63,9 @@ namespace TestMatik
             {
                 // Custom sizes are stored in millimetres and PDF sizes are in points (1 mm =
                 // 72/25.4 pt). For example, 210 mm becomes about 595.3 pt.
-                float cm = MyConvertor.ConvertUnits(MyFunctions.currentSablon.Genislik, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
-                float ym = MyConvertor.ConvertUnits(MyFunctions.currentSablon.Yukseklik, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
-                MyPdf.PageSettings.Size = new SizeF(cm, ym);
+                float w = MyConvertor.ConvertUnits(MyFunctions.currentSablon.Genislik, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
+                float h = MyConvertor.ConvertUnits(MyFunctions.currentSablon.Yukseklik, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
+                MyPdf.PageSettings.Size = new SizeF(w, h);
             }
 
 
@@ -336,38 +336,38 @@ namespace TestMatik
                     }
 
 
-                    PdfImage img2 = new PdfBitmap(MySoru.Resim);
+                    PdfImage SoruImg = new PdfBitmap(MySoru.Resim);
 
                     // This is the same width rule as for group images. The 15 pt is reserved only
                     // when the number sits beside the image. When NumaraUstte is set, the number
                     // takes a 15 pt strip above instead, which the height checks below add.
-                    float SoruKenarGenisligi2 = (MySoru.GenisSoru ? MyFunctions.currentSablon.GenisSoruSutunSayisi : 1) * MyPageSize.Width / MyFunctions.currentSablon.SutunSayisi - (MyFunctions.currentSablon.SutunSayisi > 1 && (!MySoru.GenisSoru || (MySoru.GenisSoru && MyFunctions.currentSablon.GenisSoruSutunSayisi < MyFunctions.currentSablon.SutunSayisi)) ? MyConvertor.ConvertUnits(MyFunctions.currentSablon.SutunMesafe, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point) / 2 : 0) - (!MyFunctions.currentSablon.NumaraUstte ? 15 : 0);
+                    float SoruGenisligi = (MySoru.GenisSoru ? MyFunctions.currentSablon.GenisSoruSutunSayisi : 1) * MyPageSize.Width / MyFunctions.currentSablon.SutunSayisi - (MyFunctions.currentSablon.SutunSayisi > 1 && (!MySoru.GenisSoru || (MySoru.GenisSoru && MyFunctions.currentSablon.GenisSoruSutunSayisi < MyFunctions.currentSablon.SutunSayisi)) ? MyConvertor.ConvertUnits(MyFunctions.currentSablon.SutunMesafe, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point) / 2 : 0) - (!MyFunctions.currentSablon.NumaraUstte ? 15 : 0);
                     // YatayOlcek and DuseyOlcek are percentages. At 80, the image uses 80% of the
                     // available width.
-                    SoruKenarGenisligi2 = MySoru.YatayOlcek * SoruKenarGenisligi2 / 100;
-                    float MyRatio2 = SoruKenarGenisligi2 / img2.Width;
+                    SoruGenisligi = MySoru.YatayOlcek * SoruGenisligi / 100;
+                    float SoruRatio = SoruGenisligi / SoruImg.Width;
 
 
-                    float MyImageHeight2 = img2.Height * MyRatio2;
-                    MyImageHeight2 = MySoru.DuseyOlcek * MyImageHeight2 / 100;
+                    float SoruImageHeight = SoruImg.Height * SoruRatio;
+                    SoruImageHeight = MySoru.DuseyOlcek * SoruImageHeight / 100;
 
                     // An oversized question image is clamped to the usable page height, keeping
                     // its aspect ratio, as with group images.
-                    if (MyImageHeight2 > MyPageSize.Height - SayfaBaslikYukseklik - SayfaAltBilgiYukseklik)
+                    if (SoruImageHeight > MyPageSize.Height - SayfaBaslikYukseklik - SayfaAltBilgiYukseklik)
                     {
-                        MyImageHeight2 = MyPageSize.Height - SayfaBaslikYukseklik - SayfaAltBilgiYukseklik - 1;
-                        MyRatio2 = MyImageHeight2 / img2.Height;
-                        SoruKenarGenisligi2 = img2.Width * MyRatio2;
+                        SoruImageHeight = MyPageSize.Height - SayfaBaslikYukseklik - SayfaAltBilgiYukseklik - 1;
+                        SoruRatio = SoruImageHeight / SoruImg.Height;
+                        SoruGenisligi = SoruImg.Width * SoruRatio;
                     }
 
-                    if (MySoru.GenisSoru && SonX + SoruKenarGenisligi2 > MyPageSize.Width + 1)
+                    if (MySoru.GenisSoru && SonX + SoruGenisligi > MyPageSize.Width + 1)
                     {
                         YeniSayfa(MyBolum.BolumNo, Kitapcik);
                     }
 
                     // The fit test includes the 15 pt number strip when the number is printed
                     // above the image.
-                    if (SonY + MyImageHeight2 + (MyFunctions.currentSablon.NumaraUstte ? 15 : 0) > MyPageSize.Height - SayfaAltBilgiYukseklik + 1)
+                    if (SonY + SoruImageHeight + (MyFunctions.currentSablon.NumaraUstte ? 15 : 0) > MyPageSize.Height - SayfaAltBilgiYukseklik + 1)
                     {
                         if (Sutun < MyFunctions.currentSablon.SutunSayisi)
                         {
@@ -378,7 +378,7 @@ namespace TestMatik
                                 SonX += MyConvertor.ConvertUnits(MyFunctions.currentSablon.SutunMesafe, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point) / 2;
                             }
                             SonY = 0;
-                            if (MySoru.GenisSoru && SonX + SoruKenarGenisligi2 > MyPageSize.Width + 1)
+                            if (MySoru.GenisSoru && SonX + SoruGenisligi > MyPageSize.Width + 1)
                             {
                                 YeniSayfa(MyBolum.BolumNo, Kitapcik);
                             }
@@ -393,10 +393,10 @@ namespace TestMatik
                     // second half-gap here, while the first and last columns lose only one.
                     if (Sutun > 1 && Sutun < MyFunctions.currentSablon.SutunSayisi)
                     {
-                        SoruKenarGenisligi2 -= MyConvertor.ConvertUnits(MyFunctions.currentSablon.SutunMesafe, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point) / 2;
+                        SoruGenisligi -= MyConvertor.ConvertUnits(MyFunctions.currentSablon.SutunMesafe, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point) / 2;
                     }
 
-                    if (!YerBul(SoruKenarGenisligi2, MyImageHeight2, MyPageSize, MyBolum.BolumNo))
+                    if (!YerBul(SoruGenisligi, SoruImageHeight, MyPageSize, MyBolum.BolumNo))
                     {
                         MessageBox.Show("Beklenmedik bir hata oluştu.", "Uyarı");
                         return;
@@ -404,8 +404,8 @@ namespace TestMatik
 
 
                     // The height follows the width found above, scaled once by DuseyOlcek.
-                    MyRatio2 = SoruKenarGenisligi2 / img2.Width;
-                    MyImageHeight2 = MySoru.DuseyOlcek * (img2.Height * MyRatio2) / 100;
+                    SoruRatio = SoruGenisligi / SoruImg.Width;
+                    SoruImageHeight = MySoru.DuseyOlcek * (SoruImg.Height * SoruRatio) / 100;
 
                     PdfBrush fntBrush = PdfBrushes.Black;
 
@@ -429,15 +429,15 @@ namespace TestMatik
                     // The number is drawn at the column origin. The image is shifted 15 pt right
                     // when the number is beside it, or 15 pt down when it is above.
                     MyPage.Graphics.DrawString(string.Format("{0}.", SoruNo), new PdfTrueTypeFont(new Font("Arial", 11, FontStyle.Bold), true), fntBrush, new PointF(SonX, SonY));
-                    MyPage.Graphics.DrawImage(img2, new PointF(SonX + (!MyFunctions.currentSablon.NumaraUstte ? 15 : 0), SonY + (MyFunctions.currentSablon.NumaraUstte ? 15 : 0)), new SizeF(SoruKenarGenisligi2, MyImageHeight2));
+                    MyPage.Graphics.DrawImage(SoruImg, new PointF(SonX + (!MyFunctions.currentSablon.NumaraUstte ? 15 : 0), SonY + (MyFunctions.currentSablon.NumaraUstte ? 15 : 0)), new SizeF(SoruGenisligi, SoruImageHeight));
 
                     PrintedAreas.Add(new PrintedArea()
                     {
                         PageNumber = MyPdf.Pages.IndexOf(MyPage) + 1,
                         X = SonX + (!MyFunctions.currentSablon.NumaraUstte ? 15 : 0),
                         Y = SonY + (MyFunctions.currentSablon.NumaraUstte ? 15 : 0),
-                        Height = MyImageHeight2,
-                        Width = SoruKenarGenisligi2,
+                        Height = SoruImageHeight,
+                        Width = SoruGenisligi,
                         Tur = "Soru",
                         Grup = MySoru.GrupAdi,
                         BolumNo = MyBolum.BolumNo,
@@ -446,7 +446,7 @@ namespace TestMatik
 
                     // Advance past the image, the configured question spacing and, if used, the
                     // number strip.
-                    SonY += MyImageHeight2 + SoruMesafe + (MyFunctions.currentSablon.NumaraUstte ? 15 : 0);
+                    SonY += SoruImageHeight + SoruMesafe + (MyFunctions.currentSablon.NumaraUstte ? 15 : 0);
                 }
 
 

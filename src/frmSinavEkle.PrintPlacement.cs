@@ -385,10 +385,10 @@ namespace TestMatik
             // Booklet B is created on first use. The new Kitapcik carries only its type.
             if (MyFunctions.currentSinav.Kitapciklar.Count == 0 || MyFunctions.currentSinav.Kitapciklar.Where(o => o.Tur == "B").ToList().Count == 0)
             {
-                Kitapcik K = new Kitapcik();
-                K.Tur = "B";
+                Kitapcik kitapcik = new Kitapcik();
+                kitapcik.Tur = "B";
                 new MyFunctions().KitapcikOlustur("B");
-                MyFunctions.currentSinav.Kitapciklar.Add(K);
+                MyFunctions.currentSinav.Kitapciklar.Add(kitapcik);
             }
             frmKitapcik MyForm = new frmKitapcik(MyFunctions.currentSinav.Kitapciklar.Where(o => o.Tur == "B").FirstOrDefault());
             MyForm.ShowDialog(this);

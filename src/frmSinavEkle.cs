@@ -451,7 +451,7 @@ namespace TestMatik
             int bolumNo = Convert.ToInt16(tabpage.Name.Substring(8, 1));
             FlowLayoutPanel flowpanel = tabpage.Controls.Find("flpBolum" + bolumNo.ToString(), true).FirstOrDefault() as FlowLayoutPanel;
             // New questions are numbered on from the controls already in this section.
-            int ctrl = flowpanel.Controls.Count + 1;
+            int YeniSoruNo = flowpanel.Controls.Count + 1;
             var currBolum = MyFunctions.currentSinav.Bolumler.Where(o => o.BolumNo == bolumNo).FirstOrDefault();
             foreach (uctSoru item in lstSoru)
             {
@@ -485,35 +485,35 @@ namespace TestMatik
                 }
                 if (ekleme == false)
                 {
-                    uctSoru ctrl1 = new uctSoru();
-                    ctrl1.SoruNo = ctrl;
-                    ctrl1.Resim = item.Resim;
-                    ctrl1.SoruId = 0;
-                    ctrl1.Cevap = item.Cevap;
-                    ctrl1.Etiket = item.Etiket;
-                    ctrl1.GenisSoru = item.GenisSoru;
-                    ctrl1.Dosya = item.Dosya;
-                    ctrl1.Koordinatlar = item.Koordinatlar;
+                    uctSoru MyUctSoru = new uctSoru();
+                    MyUctSoru.SoruNo = YeniSoruNo;
+                    MyUctSoru.Resim = item.Resim;
+                    MyUctSoru.SoruId = 0;
+                    MyUctSoru.Cevap = item.Cevap;
+                    MyUctSoru.Etiket = item.Etiket;
+                    MyUctSoru.GenisSoru = item.GenisSoru;
+                    MyUctSoru.Dosya = item.Dosya;
+                    MyUctSoru.Koordinatlar = item.Koordinatlar;
                     // The copy gets a fresh Guid rather than the source item's, so passing the
                     // same item again adds another copy.
-                    ctrl1.Guid = Guid.NewGuid();
-                    ctrl1.Sayfa = item.Sayfa;
-                    ctrl1.ShowToolbar = true;
-                    ctrl1.ShowMenuGenisSoru = true;
-                    ctrl1.ShowMenuDuzenle = true;
-                    ctrl1.Suruke = true;
+                    MyUctSoru.Guid = Guid.NewGuid();
+                    MyUctSoru.Sayfa = item.Sayfa;
+                    MyUctSoru.ShowToolbar = true;
+                    MyUctSoru.ShowMenuGenisSoru = true;
+                    MyUctSoru.ShowMenuDuzenle = true;
+                    MyUctSoru.Suruke = true;
                     // Guid.Empty means no group. GrupDuzenle uses the same value when a question
                     // leaves a group.
-                    ctrl1.GrupAdi = Guid.Empty;
-                    flowpanel.Controls.Add(ctrl1);
-                    ctrl1.Visible = true;
-                    ctrl1.CevapAktif = true;
-                    ctrl1.EtiketAktif = true;
-                    ctrl1.Sil += new Action<Guid>(SoruSil);
-                    ctrl1.GrupDuzenle += new Action<Guid>(GrupDuzenle);
-                    ctrl1.Duzenle += new Action<Guid>(SoruDuzenle);
-                    ctrl1.Sec += new Action<Guid>(SoruSec);
-                    var secilen = ctrl1.GetSoru();
+                    MyUctSoru.GrupAdi = Guid.Empty;
+                    flowpanel.Controls.Add(MyUctSoru);
+                    MyUctSoru.Visible = true;
+                    MyUctSoru.CevapAktif = true;
+                    MyUctSoru.EtiketAktif = true;
+                    MyUctSoru.Sil += new Action<Guid>(SoruSil);
+                    MyUctSoru.GrupDuzenle += new Action<Guid>(GrupDuzenle);
+                    MyUctSoru.Duzenle += new Action<Guid>(SoruDuzenle);
+                    MyUctSoru.Sec += new Action<Guid>(SoruSec);
+                    var secilen = MyUctSoru.GetSoru();
                     // New questions start at 100 on both axes, the same default the upgrade writes
                     // into old rows.
                     secilen.DuseyOlcek = 100;
@@ -522,8 +522,8 @@ namespace TestMatik
                     // Adding a question changes the question set, so any booklet orders built
                     // earlier are discarded and must be generated again.
                     MyFunctions.currentSinav.Kitapciklar.Clear();
-                    flowpanel.ScrollControlIntoView(ctrl1);
-                    ctrl += 1;
+                    flowpanel.ScrollControlIntoView(MyUctSoru);
+                    YeniSoruNo += 1;
                 }
             }
             // Controls[0] of the tab is taken to be its section panel.

@@ -71,8 +71,8 @@ namespace TestMatik
         /// </summary>
         private void cmdScreenShot_Click(object sender, EventArgs e)
         {
-            var aa = new frmScreens("");
-            aa.ShowDialog(this);
+            var frmScreens = new frmScreens("");
+            frmScreens.ShowDialog(this);
         }
 
         /// <summary>
@@ -582,8 +582,8 @@ namespace TestMatik
             Control.ControlCollection ctrls = tabSinav.SelectedTab.Controls;
             string strFlp = "flpBolum";
             // Here the panel number comes from the tab's position, not from its name.
-            int bolumId = tabSinav.TabPages.IndexOf(tabSinav.SelectedTab) + 1;
-            FlowLayoutPanel Flp = ctrls[strFlp + bolumId.ToString()] as FlowLayoutPanel;
+            int bolumNo = tabSinav.TabPages.IndexOf(tabSinav.SelectedTab) + 1;
+            FlowLayoutPanel Flp = ctrls[strFlp + bolumNo.ToString()] as FlowLayoutPanel;
 
             List<uctSoru> uctList = new List<uctSoru>();
             foreach (Control ctl in Flp.Controls)
@@ -598,7 +598,7 @@ namespace TestMatik
                 // A group whose questions stand in another section is left alone. A group with
                 // fewer than two questions in the selected section is dissolved and its questions
                 // become ungrouped.
-                if (uctTempList.Count == 0 && MyFunctions.currentSinav.Bolumler.Where(o => o.BolumNo != bolumId).SelectMany(o => o.Sorular).Any(o => o.GrupAdi == MyGrup.GrupAdi))
+                if (uctTempList.Count == 0 && MyFunctions.currentSinav.Bolumler.Where(o => o.BolumNo != bolumNo).SelectMany(o => o.Sorular).Any(o => o.GrupAdi == MyGrup.GrupAdi))
                     continue;
                 if (uctTempList.Count < 2)
                 {

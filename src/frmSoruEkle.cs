@@ -488,7 +488,7 @@ namespace TestMatik
         private void cmdKaydet_Click(object sender, EventArgs e)
         {
             /// Önce SınavEkle formunu bulalım
-            frmSinavEkle frm1 = (frmSinavEkle)Application.OpenForms["frmSinavEkle"];
+            frmSinavEkle frm = (frmSinavEkle)Application.OpenForms["frmSinavEkle"];
             // The live uctSoru controls themselves are handed over, in panel order.
             List<uctSoru> lstSoru = new List<uctSoru>();
             foreach (var item in flpSoru.Controls)
@@ -496,7 +496,7 @@ namespace TestMatik
                 uctSoru uct = item as uctSoru;
                 lstSoru.Add(uct);
             }
-            frm1.SoruEkle(lstSoru);
+            frm.SoruEkle(lstSoru);
             this.Close();
         }
 
@@ -509,18 +509,18 @@ namespace TestMatik
                 MessageBox.Show("Eklenmiş hiç bir soru bulunmuyor.", "Uyarı");
                 return;
             }
-            int Deger = 0;
+            int SoruCnt = 0;
             foreach (var item in flpSoru.Controls)
             {
                 uctSoru uct = item as uctSoru;
-                if (uct.Checked) { Deger++; }
+                if (uct.Checked) { SoruCnt++; }
             }
-            if (Deger == 0)
+            if (SoruCnt == 0)
             {
                 MessageBox.Show("Seçilmiş hiç bir soru yok.", "Uyarı");
                 return;
             }
-            if (MessageBox.Show($"Seçili {Deger} adet soruyu silmeyi gerçekten istiyor musunuz?", "Uyarı", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (MessageBox.Show($"Seçili {SoruCnt} adet soruyu silmeyi gerçekten istiyor musunuz?", "Uyarı", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 // Iterates over a copied list, because removing from Controls while enumerating it
                 // would invalidate the enumerator.
@@ -563,8 +563,8 @@ namespace TestMatik
                 // In group mode the crop goes to frmGrup and the form closes; no item is created.
                 if (MyHedef == "Grup")
                 {
-                    frmGrup frm1 = (frmGrup)Application.OpenForms["frmGrup"];
-                    frm1.ResimYukle(clipImg);
+                    frmGrup frm = (frmGrup)Application.OpenForms["frmGrup"];
+                    frm.ResimYukle(clipImg);
                     this.Close();
                     return;
                 }

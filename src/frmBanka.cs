@@ -316,8 +316,8 @@ namespace TestMatik
 
         private void txtBul_KeyUp(object sender, KeyEventArgs e)
         {
-            // Key code 13 is Enter, so a search runs only on Enter and not on each keystroke.
-            if (e.KeyValue == 13)
+            // A search runs only on Enter and not on each keystroke.
+            if (e.KeyCode == Keys.Enter)
             {
                 SoruListele(txtBul.Text.Trim());
             }

@@ -7,9 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using Syncfusion.Windows.Forms.PdfViewer;
 using Syncfusion;
-using System.IO;
 using eDBYS;
 
 namespace TestMatik

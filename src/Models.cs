@@ -96,7 +96,7 @@ namespace TestMatik
         public string BaslikTuru { get; set; }
         public byte[] Data { get; set; }
         public int Genislik { get; set; }
-        public int Yukseklk { get; set; }
+        public int Yukseklik { get; set; }
     }
 
     /// <summary>An area already printed on a page, used to find room for the next item.</summary>

@@ -80,7 +80,7 @@ namespace TestMatik
                 if (sinavBaslik != null)
                 {
                     chkSinavBaslik.Checked = sinavBaslik.Aktif;
-                    txtSinavBaslikBoy.Value = sinavBaslik.Yukseklk;
+                    txtSinavBaslikBoy.Value = sinavBaslik.Yukseklik;
                     txtSinavBaslikEn.Value = sinavBaslik.Genislik;
                     if (sinavBaslik.Data != null)
                     {
@@ -96,7 +96,7 @@ namespace TestMatik
                 if (bolumBaslik != null)
                 {
                     chkBolumBaslik.Checked = bolumBaslik.Aktif;
-                    txtBolumBaslikBoy.Value = bolumBaslik.Yukseklk;
+                    txtBolumBaslikBoy.Value = bolumBaslik.Yukseklik;
                     txtBolumBaslikEn.Value = bolumBaslik.Genislik;
                     if (bolumBaslik.Data != null)
                     {
@@ -112,7 +112,7 @@ namespace TestMatik
                 if (sayfaBaslik!=null)
                 {
                     chkSayfaBaslik.Checked = sayfaBaslik.Aktif;
-                    txtSayfaBaslikBoy.Value = sayfaBaslik.Yukseklk;
+                    txtSayfaBaslikBoy.Value = sayfaBaslik.Yukseklik;
                     // The page header carries no width of its own, so only height and design are
                     // restored.
                     if (sayfaBaslik.Data != null)
@@ -129,7 +129,7 @@ namespace TestMatik
                 if (sinavAltBilgi!=null)
                 {
                     chkSinavAltBilgi.Checked = sinavAltBilgi.Aktif;
-                    txtSinavAltBilgiBoy.Value = sinavAltBilgi.Yukseklk;
+                    txtSinavAltBilgiBoy.Value = sinavAltBilgi.Yukseklik;
                     txtSinavAltBilgiEn.Value = sinavAltBilgi.Genislik;
                     if (sinavAltBilgi.Data != null)
                     {
@@ -144,7 +144,7 @@ namespace TestMatik
                 if (BolumAltBilgi != null)
                 {
                     chkBolumAltBilgi.Checked = BolumAltBilgi.Aktif;
-                    txtBolumAltBilgiBoy.Value = BolumAltBilgi.Yukseklk;
+                    txtBolumAltBilgiBoy.Value = BolumAltBilgi.Yukseklik;
                     txtBolumAltBilgiEn.Value = BolumAltBilgi.Genislik;
                     if (BolumAltBilgi.Data != null)
                     {
@@ -160,7 +160,7 @@ namespace TestMatik
                 if (SayfaAltBilgi!=null)
                 {
                     chkSayfaAltBilgi.Checked = SayfaAltBilgi.Aktif;
-                    txtSayfaAltBilgiBoy.Value = SayfaAltBilgi.Yukseklk;
+                    txtSayfaAltBilgiBoy.Value = SayfaAltBilgi.Yukseklik;
                     if (SayfaAltBilgi.Data != null)
                     {
                         MemoryStream stream = new MemoryStream(SayfaAltBilgi.Data, 0, SayfaAltBilgi.Data.Length);
@@ -287,7 +287,7 @@ namespace TestMatik
             {
                 bsl.Genislik = (int)txtSutunSayisi.Value;
             }
-            bsl.Yukseklk = (int)txtSinavBaslikBoy.Value;
+            bsl.Yukseklik = (int)txtSinavBaslikBoy.Value;
             bsl.BaslikTuru = "SinavBaslik";
             // Data stays null for an empty diagram, and frmSablonEkle_Load then skips LoadBinary
             // for that entry.
@@ -312,7 +312,7 @@ namespace TestMatik
             {
                 bsl.Genislik = (int)txtSutunSayisi.Value;
             }
-            bsl.Yukseklk = (int)txtBolumBaslikBoy.Value;
+            bsl.Yukseklik = (int)txtBolumBaslikBoy.Value;
             bsl.BaslikTuru = "BolumBaslik";
             if (dgrBolumBaslik.Model.Nodes.Count > 0)
             {
@@ -332,7 +332,7 @@ namespace TestMatik
             {
                 bsl.Genislik = (int)txtSutunSayisi.Value;
             }
-            bsl.Yukseklk = (int)txtSayfaBaslikBoy.Value;
+            bsl.Yukseklik = (int)txtSayfaBaslikBoy.Value;
             bsl.BaslikTuru = "SayfaBaslik";
             if (dgrSayfaBaslik.Model.Nodes.Count > 0)
             {
@@ -354,7 +354,7 @@ namespace TestMatik
             {
                 bsl.Genislik = (int)txtSutunSayisi.Value;
             }
-            bsl.Yukseklk = (int)txtSinavAltBilgiBoy.Value;
+            bsl.Yukseklik = (int)txtSinavAltBilgiBoy.Value;
             bsl.BaslikTuru = "SinavAltBilgi";
             if (dgrSinavAltBilgi.Model.Nodes.Count > 0)
             {
@@ -373,7 +373,7 @@ namespace TestMatik
             {
                 bsl.Genislik = (int)txtSutunSayisi.Value;
             }
-            bsl.Yukseklk = (int)txtBolumAltBilgiBoy.Value;
+            bsl.Yukseklik = (int)txtBolumAltBilgiBoy.Value;
             bsl.BaslikTuru = "BolumAltBilgi";
             if (dgrBolumAltBilgi.Model.Nodes.Count > 0)
             {
@@ -393,7 +393,7 @@ namespace TestMatik
             {
                 bsl.Genislik = (int)txtSutunSayisi.Value;
             }
-            bsl.Yukseklk = (int)txtSayfaAltBilgiBoy.Value;
+            bsl.Yukseklik = (int)txtSayfaAltBilgiBoy.Value;
             bsl.BaslikTuru = "SayfaAltBilgi";
             if (dgrSayfaAltBilgi.Model.Nodes.Count > 0)
             {
@@ -705,7 +705,7 @@ namespace TestMatik
             {
                 bsl.Genislik = (int)txtSutunSayisi.Value;
             }
-            bsl.Yukseklk = (int)txtSinavBaslikBoy.Value;
+            bsl.Yukseklik = (int)txtSinavBaslikBoy.Value;
             bsl.BaslikTuru = "SinavBaslik";
             if (dgrSinavBaslik.Model.Nodes.Count > 0)
             {
@@ -727,7 +727,7 @@ namespace TestMatik
             {
                 bsl.Genislik = (int)txtSutunSayisi.Value;
             }
-            bsl.Yukseklk = (int)txtBolumBaslikBoy.Value;
+            bsl.Yukseklik = (int)txtBolumBaslikBoy.Value;
             bsl.BaslikTuru = "BolumBaslik";
             if (dgrBolumBaslik.Model.Nodes.Count > 0)
             {
@@ -746,7 +746,7 @@ namespace TestMatik
             {
                 bsl.Genislik = (int)txtSutunSayisi.Value;
             }
-            bsl.Yukseklk = (int)txtSayfaBaslikBoy.Value;
+            bsl.Yukseklik = (int)txtSayfaBaslikBoy.Value;
             bsl.BaslikTuru = "SayfaBaslik";
             if (dgrSayfaBaslik.Model.Nodes.Count > 0)
             {
@@ -768,7 +768,7 @@ namespace TestMatik
             {
                 bsl.Genislik = (int)txtSutunSayisi.Value;
             }
-            bsl.Yukseklk = (int)txtSinavAltBilgiBoy.Value;
+            bsl.Yukseklik = (int)txtSinavAltBilgiBoy.Value;
             bsl.BaslikTuru = "SinavAltBilgi";
             if (dgrSinavAltBilgi.Model.Nodes.Count > 0)
             {
@@ -787,7 +787,7 @@ namespace TestMatik
             {
                 bsl.Genislik = (int)txtSutunSayisi.Value;
             }
-            bsl.Yukseklk = (int)txtBolumAltBilgiBoy.Value;
+            bsl.Yukseklik = (int)txtBolumAltBilgiBoy.Value;
             bsl.BaslikTuru = "BolumAltBilgi";
             if (dgrBolumAltBilgi.Model.Nodes.Count > 0)
             {
@@ -807,7 +807,7 @@ namespace TestMatik
             {
                 bsl.Genislik = (int)txtSutunSayisi.Value;
             }
-            bsl.Yukseklk = (int)txtSayfaAltBilgiBoy.Value;
+            bsl.Yukseklik = (int)txtSayfaAltBilgiBoy.Value;
             bsl.BaslikTuru = "SayfaAltBilgi";
             if (dgrSayfaAltBilgi.Model.Nodes.Count > 0)
             {

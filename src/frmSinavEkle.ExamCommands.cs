@@ -68,7 +68,7 @@ namespace TestMatik
                 {
                     Baslik baslik = new Baslik();
                     baslik.Aktif = drBaslik.Field<bool>("Aktif");
-                    baslik.Yukseklk = drBaslik.Field<int>("Yukseklik");
+                    baslik.Yukseklik = drBaslik.Field<int>("Yukseklik");
                     baslik.Genislik = drBaslik.Field<int>("Genislik");
                     baslik.BaslikTuru = drBaslik.Field<string>("BaslikTuru");
                     baslik.Data = drBaslik.Field<byte[]>("Data");

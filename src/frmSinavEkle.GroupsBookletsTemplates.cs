@@ -314,7 +314,7 @@ namespace TestMatik
                     // @Aktif1, @BaslikTuru1 and @Data1. SablonId takes the largest Id, which is
                     // the row inserted just before in the same batch.
                     SqlSablon += "Insert into Basliklar(Aktif,SablonId,BaslikTuru,Data,Genislik,Yukseklik) values(@Aktif" + MyFunctions.currentSablon.Basliklar.IndexOf(b) + ",(Select Max(Id) from Sablonlar),@BaslikTuru" + MyFunctions.currentSablon.Basliklar.IndexOf(b) + "," + "@Data" + MyFunctions.currentSablon.Basliklar.IndexOf(b) + "," +
-                        b.Genislik + "," + b.Yukseklk + ");";
+                        b.Genislik + "," + b.Yukseklik + ");";
                 }
 
 
@@ -376,7 +376,7 @@ namespace TestMatik
                         // Headings are reinserted under the existing Id, not under the largest Id.
                         QuerySablon += "Insert into Basliklar(Aktif,SablonId,BaslikTuru,Data,Genislik,Yukseklik) values(@Aktif" + MyFunctions.currentSablon.Basliklar.IndexOf(b) + ","
                          + MyFunctions.currentSablon.Id + ",@BaslikTuru" + MyFunctions.currentSablon.Basliklar.IndexOf(b) + "," + "@Data" + MyFunctions.currentSablon.Basliklar.IndexOf(b) + "," +
-                         b.Genislik + "," + b.Yukseklk + ");";
+                         b.Genislik + "," + b.Yukseklik + ");";
                     }
 
                     using SQLiteCommand cmd = new SQLiteCommand(QuerySablon, cnn);
@@ -418,7 +418,7 @@ namespace TestMatik
                     foreach (Baslik b in MyFunctions.currentSablon.Basliklar)
                     {
                         SqlSablon += "Insert into Basliklar(Aktif,SablonId,BaslikTuru,Data,Genislik,Yukseklik) values(@Aktif" + MyFunctions.currentSablon.Basliklar.IndexOf(b) + ",(Select Max(Id) from Sablonlar),@BaslikTuru" + MyFunctions.currentSablon.Basliklar.IndexOf(b) + "," + "@Data" + MyFunctions.currentSablon.Basliklar.IndexOf(b) + "," +
-                        b.Genislik + "," + b.Yukseklk + ");";
+                        b.Genislik + "," + b.Yukseklik + ");";
                     }
                    
                     using SQLiteCommand cmd = new SQLiteCommand(SqlSablon, cnn);

@@ -466,7 +466,7 @@ namespace TestMatik
                         {
                             ImgWidth -= MyConvertor.ConvertUnits(MyFunctions.currentSablon.SutunMesafe, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point) / 2;
                         }
-                        float ImgHeight = MyConvertor.ConvertUnits(MyAltBilgi.Yukseklk, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
+                        float ImgHeight = MyConvertor.ConvertUnits(MyAltBilgi.Yukseklik, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
 
                         // The section footer starts at the current column's left edge, not at the
                         // last question's x position.
@@ -539,7 +539,7 @@ namespace TestMatik
                     {
                         ImgWidth -= MyConvertor.ConvertUnits(MyFunctions.currentSablon.SutunMesafe, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point) / 2;
                     }
-                    float ImgHeight = MyConvertor.ConvertUnits(MyAltBilgiS.Yukseklk, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
+                    float ImgHeight = MyConvertor.ConvertUnits(MyAltBilgiS.Yukseklik, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
 
                     SonX = ((Sutun - 1) * MyPageSize.Width) / MyFunctions.currentSablon.SutunSayisi;
                     if (Sutun > 1)

@@ -73,7 +73,7 @@ namespace TestMatik
                 float Genislik = MyBaslik.Genislik * PageSize.Width / MyFunctions.currentSablon.SutunSayisi;
                 // The stored height is in millimetres. 20 mm becomes about 56.7 pt, since 1 mm is
                 // 72/25.4 pt.
-                float Yukseklik = Birim.ConvertUnits(MyBaslik.Yukseklk, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
+                float Yukseklik = Birim.ConvertUnits(MyBaslik.Yukseklik, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
                 // Only the page header and footer update the stored heights; other kinds leave
                 // them unchanged.
                 if (MyBaslik.BaslikTuru == "SayfaBaslik") SayfaBaslikYukseklik = Yukseklik;

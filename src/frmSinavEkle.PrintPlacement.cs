@@ -79,7 +79,7 @@ namespace TestMatik
                 if (MyBaslik.BaslikTuru == "SayfaBaslik") SayfaBaslikYukseklik = Yukseklik;
                 if (MyBaslik.BaslikTuru == "SayfaAltBilgi") SayfaAltBilgiYukseklik = Yukseklik;
                 // The footer ignores the cursor and sits flush with the bottom edge at X 0.
-                MyPage.Graphics.DrawImage(PdfBitmap, new System.Drawing.PointF(BaslikTuru == "SayfaAltBilgi" ? 0 : SonX, BaslikTuru == "SayfaAltBilgi" ? PageSize.Height - Yukseklik : SonY), new System.Drawing.SizeF(Genislik, Yukseklik));
+                MyPage.Graphics.DrawImage(PdfBitmap, new PointF(BaslikTuru == "SayfaAltBilgi" ? 0 : SonX, BaslikTuru == "SayfaAltBilgi" ? PageSize.Height - Yukseklik : SonY), new SizeF(Genislik, Yukseklik));
                 // The area is recorded so questions are never placed on top of it. Tur "Baslik"
                 // and an empty Grup keep it apart from question areas.
                 PrintedAreas.Add(new PrintedArea() { X = BaslikTuru == "SayfaAltBilgi" ? 0 : SonX, Y = BaslikTuru == "SayfaAltBilgi" ? PageSize.Height - Yukseklik : SonY, Width = Genislik, Height = Yukseklik, PageNumber = MyPdf.Pages.IndexOf(MyPage) + 1, Sutun = Sutun, Grup = Guid.Empty, Tur = "Baslik", BolumNo = BolumNo });
@@ -92,7 +92,7 @@ namespace TestMatik
         /// recorded. The booklet is always "A", &lt;Sayfa No&gt; is left as written, and null is
         /// returned when the block is inactive or has no data.
         /// </summary>
-        private Syncfusion.Pdf.Graphics.PdfImage AltBilgiOlustur(string BaslikTuru, int BolumNo)
+        private PdfImage AltBilgiOlustur(string BaslikTuru, int BolumNo)
         {
             PdfUnitConvertor Birim = new PdfUnitConvertor();
             Baslik MyBaslik = MyFunctions.currentSablon.Basliklar.Where(o => o.BaslikTuru == BaslikTuru).First();

@@ -175,7 +175,7 @@ namespace TestMatik
         {
             MyPdf = new PdfDocument();
             MyPdf.DocumentInformation.Title = "Cevap Anahtarı";
-            Syncfusion.Pdf.Graphics.PdfUnitConvertor uc = new Syncfusion.Pdf.Graphics.PdfUnitConvertor();
+            PdfUnitConvertor uc = new PdfUnitConvertor();
             // A size other than "A4", "A5" or "Özel" leaves the library's default page size in
             // place.
             if (MyFunctions.currentSablon.KagitBoyutu == "A4")
@@ -207,15 +207,15 @@ namespace TestMatik
                 // Custom sizes are stored in millimetres. For example, 210 mm becomes about 595.3
                 // pt (210 / 25.4 × 72). Orientation is not set here, so width and height are used
                 // exactly as given.
-                float w = uc.ConvertUnits(MyFunctions.currentSablon.Genislik, Syncfusion.Pdf.Graphics.PdfGraphicsUnit.Millimeter, Syncfusion.Pdf.Graphics.PdfGraphicsUnit.Point);
-                float h = uc.ConvertUnits(MyFunctions.currentSablon.Yukseklik, Syncfusion.Pdf.Graphics.PdfGraphicsUnit.Millimeter, Syncfusion.Pdf.Graphics.PdfGraphicsUnit.Point);
+                float w = uc.ConvertUnits(MyFunctions.currentSablon.Genislik, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
+                float h = uc.ConvertUnits(MyFunctions.currentSablon.Yukseklik, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
                 MyPdf.PageSettings.Size = new SizeF(w, h);
             }
             // Margins are also stored in millimetres; 10 mm is about 28.3 pt.
-            MyPdf.PageSettings.Margins.Left = uc.ConvertUnits(MyFunctions.currentSablon.KbSol, Syncfusion.Pdf.Graphics.PdfGraphicsUnit.Millimeter, Syncfusion.Pdf.Graphics.PdfGraphicsUnit.Point);
-            MyPdf.PageSettings.Margins.Right = uc.ConvertUnits(MyFunctions.currentSablon.KbSag, Syncfusion.Pdf.Graphics.PdfGraphicsUnit.Millimeter, Syncfusion.Pdf.Graphics.PdfGraphicsUnit.Point);
-            MyPdf.PageSettings.Margins.Top = uc.ConvertUnits(MyFunctions.currentSablon.KbUst, Syncfusion.Pdf.Graphics.PdfGraphicsUnit.Millimeter, Syncfusion.Pdf.Graphics.PdfGraphicsUnit.Point);
-            MyPdf.PageSettings.Margins.Bottom = uc.ConvertUnits(MyFunctions.currentSablon.KbAlt, Syncfusion.Pdf.Graphics.PdfGraphicsUnit.Millimeter, Syncfusion.Pdf.Graphics.PdfGraphicsUnit.Point);
+            MyPdf.PageSettings.Margins.Left = uc.ConvertUnits(MyFunctions.currentSablon.KbSol, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
+            MyPdf.PageSettings.Margins.Right = uc.ConvertUnits(MyFunctions.currentSablon.KbSag, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
+            MyPdf.PageSettings.Margins.Top = uc.ConvertUnits(MyFunctions.currentSablon.KbUst, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
+            MyPdf.PageSettings.Margins.Bottom = uc.ConvertUnits(MyFunctions.currentSablon.KbAlt, PdfGraphicsUnit.Millimeter, PdfGraphicsUnit.Point);
             MyPage = MyPdf.Pages.Add();
             // The client size excludes the margins, so drawing coordinates start at 0 inside them.
             // The same size is used for every page added later.
@@ -223,14 +223,14 @@ namespace TestMatik
             SonY = 0;
             // The true argument embeds the font as Unicode, which the Turkish letters in the
             // headings need.
-            PdfFont boldFont = new PdfTrueTypeFont(new System.Drawing.Font("Arial", 12, System.Drawing.FontStyle.Bold), true);
+            PdfFont boldFont = new PdfTrueTypeFont(new Font("Arial", 12, FontStyle.Bold), true);
             var stringSize = boldFont.MeasureString("CEVAP ANAHTARI");
-            var sonuc = new System.Drawing.PointF((rect.Width - stringSize.Width) / 2, SonY);
+            var sonuc = new PointF((rect.Width - stringSize.Width) / 2, SonY);
             MyPage.Graphics.DrawString("CEVAP ANAHTARI", boldFont, PdfBrushes.Black, sonuc);
             SonY += stringSize.Height;
-            PdfFont normalFont = new PdfTrueTypeFont(new System.Drawing.Font("Arial", 11, System.Drawing.FontStyle.Bold), true);
+            PdfFont normalFont = new PdfTrueTypeFont(new Font("Arial", 11, FontStyle.Bold), true);
             stringSize = normalFont.MeasureString("A KİTAPÇIĞI");
-            sonuc = new System.Drawing.PointF((rect.Width - stringSize.Width) / 2, SonY);
+            sonuc = new PointF((rect.Width - stringSize.Width) / 2, SonY);
             MyPage.Graphics.DrawString("A KİTAPÇIĞI", normalFont, PdfBrushes.Black, sonuc);
             SonY += stringSize.Height;
             float firstY = SonY;
@@ -245,18 +245,18 @@ namespace TestMatik
                 // client width, BolumNo 1, 2 and 3 start at 0, about 171.7 and about 343.3 pt.
                 // BolumNo is expected to run from 1 up to the section count.
                 SonX = (item.BolumNo - 1) * rect.Width / MyFunctions.currentSinav.Bolumler.Count();
-                PdfFont underlineFont = new PdfTrueTypeFont(new System.Drawing.Font("Arial", 10, System.Drawing.FontStyle.Underline), true);
+                PdfFont underlineFont = new PdfTrueTypeFont(new Font("Arial", 10, FontStyle.Underline), true);
                 var size = underlineFont.MeasureString(item.BolumAdi);
-                System.Drawing.PointF point = new System.Drawing.PointF(SonX, SonY);
+                PointF point = new PointF(SonX, SonY);
                 MyPage.Graphics.DrawString(item.BolumAdi, underlineFont, PdfBrushes.Black, point);
                 SonY += size.Height;
 
                 foreach (var soru in item.Sorular)
                 {
-                    PdfFont soruFont = new PdfTrueTypeFont(new System.Drawing.Font("Arial", 9, System.Drawing.FontStyle.Regular), true);
-                    point = new System.Drawing.PointF(SonX, SonY);
+                    PdfFont soruFont = new PdfTrueTypeFont(new Font("Arial", 9, FontStyle.Regular), true);
+                    point = new PointF(SonX, SonY);
                     MyPage.Graphics.DrawString(string.Format("{0}.", soru.SoruNo), soruFont, PdfBrushes.Black, point);
-                    point = new System.Drawing.PointF(SonX + 15, SonY);
+                    point = new PointF(SonX + 15, SonY);
                     MyPage.Graphics.DrawString(soru.Cevap, soruFont, PdfBrushes.Black, point);
                     // Rows advance by the height of the 10 pt section-title font, not the 9 pt
                     // answer font.
@@ -279,11 +279,11 @@ namespace TestMatik
                 SonY = 0;
 
                 stringSize = boldFont.MeasureString("CEVAP ANAHTARI");
-                sonuc = new System.Drawing.PointF((rect.Width - stringSize.Width) / 2, SonY);
+                sonuc = new PointF((rect.Width - stringSize.Width) / 2, SonY);
                 MyPage.Graphics.DrawString("CEVAP ANAHTARI", boldFont, PdfBrushes.Black, sonuc);
                 SonY += stringSize.Height;
                 stringSize = normalFont.MeasureString("B KİTAPÇIĞI");
-                sonuc = new System.Drawing.PointF((rect.Width - stringSize.Width) / 2, SonY);
+                sonuc = new PointF((rect.Width - stringSize.Width) / 2, SonY);
                 MyPage.Graphics.DrawString("B KİTAPÇIĞI", normalFont, PdfBrushes.Black, sonuc);
                 SonY += stringSize.Height;
                 firstY = SonY;
@@ -293,9 +293,9 @@ namespace TestMatik
                     MyPage = ilkSayfa;
                     SonY = firstY;
                     SonX = (item.BolumNo - 1) * rect.Width / MyFunctions.currentSinav.Bolumler.Count();
-                    PdfFont underlineFont = new PdfTrueTypeFont(new System.Drawing.Font("Arial", 10, System.Drawing.FontStyle.Underline), true);
+                    PdfFont underlineFont = new PdfTrueTypeFont(new Font("Arial", 10, FontStyle.Underline), true);
                     var size = underlineFont.MeasureString(item.BolumAdi);
-                    System.Drawing.PointF point = new System.Drawing.PointF(SonX, SonY);
+                    PointF point = new PointF(SonX, SonY);
                     MyPage.Graphics.DrawString(item.BolumAdi, underlineFont, PdfBrushes.Black, point);
                     SonY += size.Height;
 
@@ -303,10 +303,10 @@ namespace TestMatik
                     // SoruNoB.
                     foreach (var soru in item.Sorular.OrderBy(o => o.SoruNoB).ToList())
                     {
-                        PdfFont soruFont = new PdfTrueTypeFont(new System.Drawing.Font("Arial", 9, System.Drawing.FontStyle.Regular), true);
-                        point = new System.Drawing.PointF(SonX, SonY);
+                        PdfFont soruFont = new PdfTrueTypeFont(new Font("Arial", 9, FontStyle.Regular), true);
+                        point = new PointF(SonX, SonY);
                         MyPage.Graphics.DrawString(string.Format("{0}.", soru.SoruNoB), soruFont, PdfBrushes.Black, point);
-                        point = new System.Drawing.PointF(SonX + 15, SonY);
+                        point = new PointF(SonX + 15, SonY);
                         MyPage.Graphics.DrawString(soru.Cevap, soruFont, PdfBrushes.Black, point);
                         SonY += size.Height;
                         if (SonY > rect.Height - 50)

@@ -193,7 +193,7 @@ namespace TestMatik
 
             SQLiteDataAdapter adapter = new SQLiteDataAdapter("Select Id,SinavAdi,Sinif,Kitapcik from Sinavlar order by SinavAdi", connection);
 
-            System.Data.DataTable dt = new System.Data.DataTable();
+            DataTable dt = new DataTable();
             adapter.Fill(dt);
             cmbSinav.Items.Clear();
             foreach (DataRow MyRow in dt.Rows)
@@ -217,7 +217,7 @@ namespace TestMatik
             foreach (TabPage eskiTab in tabSinav.TabPages.Cast<TabPage>().ToList()) eskiTab.Dispose();
             tabSinav.TabPages.Clear();
 
-            System.Data.SQLite.SQLiteConnection connection = new SQLiteConnection(MyFunctions.ConnString);
+            SQLiteConnection connection = new SQLiteConnection(MyFunctions.ConnString);
             // The subquery adds each exam's section count as an extra BolumSayisi column.
             SQLiteCommand cmd = new SQLiteCommand("Select Sinavlar.*,(Select count(*) from Bolumler where SinavId=Sinavlar.Id) as BolumSayisi from Sinavlar where SinavAdi=@SinavAdi", connection);
             cmd.Parameters.AddWithValue("@SinavAdi", SinavAdi);
@@ -225,7 +225,7 @@ namespace TestMatik
             SQLiteDataAdapter MyAdapter = new SQLiteDataAdapter();
             MyAdapter.SelectCommand = cmd;
 
-            System.Data.DataTable dt = new System.Data.DataTable();
+            DataTable dt = new DataTable();
             MyAdapter.Fill(dt);
             // When no exam has this name, the tabs stay cleared and currentSinav is left
             // unchanged.
@@ -256,13 +256,13 @@ namespace TestMatik
                 SQLiteDataAdapter adapter = new SQLiteDataAdapter("Select * from Gruplar where SinavId=@SinavId", connection);
                 adapter.SelectCommand.Parameters.AddWithValue("@SinavId", MyFunctions.currentSinav.Id);
 
-                DataTable dt3 = new System.Data.DataTable();
+                DataTable dt3 = new DataTable();
                 adapter.Fill(dt3);
                 MyFunctions.currentSinav.Gruplar = new List<Grup>();
                 foreach (DataRow GrupRow in dt3.Rows)
                 {
-                    System.Drawing.ImageConverter converter = new System.Drawing.ImageConverter();
-                    System.Drawing.Image MyImage = null;
+                    ImageConverter converter = new ImageConverter();
+                    Image MyImage = null;
                     try
                     {
                         // Any conversion failure, such as a missing image, is swallowed and leaves
@@ -285,7 +285,7 @@ namespace TestMatik
                 adapter = new SQLiteDataAdapter("Select * from Bolumler where SinavId=@SinavId order by BolumNo", connection);
                 adapter.SelectCommand.Parameters.AddWithValue("@SinavId", MyFunctions.currentSinav.Id);
 
-                System.Data.DataTable  dt2 = new System.Data.DataTable();
+                DataTable dt2 = new DataTable();
                 adapter.Fill(dt2);
 
                 MyFunctions.currentSinav.Bolumler = new List<Bolum>();
@@ -303,15 +303,15 @@ namespace TestMatik
                     // stored booklet A order.
                     adapter = new SQLiteDataAdapter("Select BolumSorular.Id as BolumSoruId,BolumSorular.SoruNo,BolumSorular.SoruNoB,BolumSorular.SoruNoC,BolumSorular.SoruNoD,BolumSorular.GrupAdi,Sorular.Id,Sorular.Cevap,Sorular.Etiket,Sorular.Resim,Sorular.GenisSoru,Sorular.DuseyOlcek,Sorular.YatayOlcek from BolumSorular left join Sorular on BolumSorular.SoruId=Sorular.Id where BolumSorular.BolumId=@BolumId order by BolumSorular.SoruNo", connection);
                     adapter.SelectCommand.Parameters.AddWithValue("@BolumId", MyBolumRow.Field<long>("Id"));
-                    System.Data.DataTable dt1 = new System.Data.DataTable();
+                    DataTable dt1 = new DataTable();
                     adapter.Fill(dt1);
 
                     foreach (DataRow MyRow in dt1.Rows)
                     {
-                        System.Drawing.ImageConverter converter = new System.Drawing.ImageConverter();
+                        ImageConverter converter = new ImageConverter();
                         // This conversion is not guarded, so every question row needs valid image
                         // bytes.
-                        System.Drawing.Image MyImage = (Image)converter.ConvertFrom(MyRow.Field<byte[]>("Resim"));
+                        Image MyImage = (Image)converter.ConvertFrom(MyRow.Field<byte[]>("Resim"));
 
                         Soru MySoru = new Soru();
                         MySoru.SoruId = MyRow.Field<long>("Id");

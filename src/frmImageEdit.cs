@@ -256,8 +256,8 @@ namespace TestMatik
                 rect.Height = h;
                 rect.Width = w;
                 // An alpha of 100 keeps the picture visible under the red fill.
-                using SolidBrush sbr1 = new SolidBrush(Color.FromArgb(100, Color.Red));
-                gr.FillRectangle(sbr1, rect);
+                using SolidBrush sb = new SolidBrush(Color.FromArgb(100, Color.Red));
+                gr.FillRectangle(sb, rect);
             }
         }
         private void picSoru_MouseUp(object sender, MouseEventArgs e)

@@ -110,8 +110,8 @@ namespace TestMatik
             if (MyOldPanel == MyPanel)
             {
                 Point MyPoint = MyPanel.PointToClient(new Point(e.X, e.Y));
-                Control smControl = MyPanel.GetChildAtPoint(MyPoint);
-                int MyIndex = MyPanel.Controls.GetChildIndex(smControl, false);
+                Control MyOtherControl = MyPanel.GetChildAtPoint(MyPoint);
+                int MyIndex = MyPanel.Controls.GetChildIndex(MyOtherControl, false);
                 // Past the last card GetChildIndex gives -1; the last index moves the question to the end.
                 MyPanel.Controls.SetChildIndex(MyControl, MyIndex < 0 ? MyPanel.Controls.Count - 1 : MyIndex);
                 MyPanel.Invalidate();

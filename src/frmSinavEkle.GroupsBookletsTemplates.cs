@@ -206,7 +206,7 @@ namespace TestMatik
                     selectedSorular.Add(u);
                 }
             }
-            eDBYS.frmGrup frmGrup = new eDBYS.frmGrup(selectedSorular);
+            frmGrup frmGrup = new frmGrup(selectedSorular);
             // Cleared so that a group left from an earlier dialog is never added. On OK, the
             // dialog is expected to have set it.
             MyFunctions.currentGrup = null;

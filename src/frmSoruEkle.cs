@@ -283,13 +283,13 @@ namespace TestMatik
                     if (uct.Sayfa == cmbSayfa.SelectedIndex)
                     {
                         string[] katlar = uct.Koordinatlar.Split('|');
-                        Rectangle r1 = new Rectangle();
-                        r1.X = Convert.ToInt16(katlar[0]);
-                        r1.Y = Convert.ToInt16(katlar[1]);
-                        r1.Height = Convert.ToInt16(katlar[3]);
-                        r1.Width = Convert.ToInt16(katlar[2]);
+                        Rectangle r = new Rectangle();
+                        r.X = Convert.ToInt16(katlar[0]);
+                        r.Y = Convert.ToInt16(katlar[1]);
+                        r.Height = Convert.ToInt16(katlar[3]);
+                        r.Width = Convert.ToInt16(katlar[2]);
                         using SolidBrush sb = new SolidBrush(Color.FromArgb(100, Color.Blue));
-                        g.FillRectangle(sb, r1);
+                        g.FillRectangle(sb, r);
                     }
                 }
             }
@@ -680,14 +680,14 @@ namespace TestMatik
             if (Y1 < Y2) { H = Y2 - Y1; } else { H = Y1 - Y2; }
             using (Graphics g = Graphics.FromImage(picSecim.Image))
             {
-                Rectangle r1 = new Rectangle();
-                r1.X = X;
-                r1.Y = Y;
-                r1.Height = H;
-                r1.Width = W;
+                Rectangle r = new Rectangle();
+                r.X = X;
+                r.Y = Y;
+                r.Height = H;
+                r.Width = W;
 
                 using SolidBrush sb = new SolidBrush(Color.FromArgb(100, Color.Red));
-                g.FillRectangle(sb, r1);
+                g.FillRectangle(sb, r);
             }
         }
     }
